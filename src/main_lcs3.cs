@@ -52,9 +52,11 @@ internal sealed class DatabaseSettingsStore
 
         d_WhereList.Clear();
         d_WhereList.AddWhere("application", MonS3APIDataWhereOperator.Equals, MonS3APIValue.CreateString(application));
+        d_WhereList.AddOperatorAND();
         d_WhereList.AddWhere("key", MonS3APIDataWhereOperator.Equals, MonS3APIValue.CreateString(key));
         if (GetOwnerId() != 0)
         {
+            d_WhereList.AddOperatorAND();
             d_WhereList.AddWhere("id_win_api_register", MonS3APIDataWhereOperator.Equals, MonS3APIValue.CreateInt(GetOwnerId()));
         }
 
@@ -142,9 +144,11 @@ internal sealed class DatabaseSettingsStore
         {
             d_WhereList.Clear();
             d_WhereList.AddWhere("application", MonS3APIDataWhereOperator.Equals, MonS3APIValue.CreateString(application));
+            d_WhereList.AddOperatorAND();
             d_WhereList.AddWhere("key", MonS3APIDataWhereOperator.Equals, MonS3APIValue.CreateString(key));
             if (GetOwnerId() != 0)
             {
+                d_WhereList.AddOperatorAND();
                 d_WhereList.AddWhere("id_win_api_register", MonS3APIDataWhereOperator.Equals, MonS3APIValue.CreateInt(GetOwnerId()));
             }
 

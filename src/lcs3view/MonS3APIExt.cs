@@ -222,4 +222,17 @@ internal static class QueryHelper
         //
         return yL;
     }
+    public static class WhereBuilder
+    {
+        // A where list whose SQL text is the conditions joined; each after the first carries its own AND.
+        public static MonS3APIDataWhereList Build(string[] conditions)
+        {
+            MonS3APIDataWhereList whereL = new MonS3APIDataWhereList();
+            foreach (string condition in conditions)
+            {
+                whereL.AddWhere(condition, MonS3APIDataWhereOperator.Custom, new MonS3APIValueList());
+            }
+            return whereL;
+        }
+    }
 }

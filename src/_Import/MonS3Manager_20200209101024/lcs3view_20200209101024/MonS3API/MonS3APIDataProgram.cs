@@ -2,6 +2,11 @@ namespace MonS3API
 {
     public class MonS3APIDataProgram : MonS3APIDataBase
     {
+        public MonS3APIDataProgram(MonS3APIDataMain main, byte[] objectGUID)
+            : base(main, objectGUID)
+        {
+        }
+
         public MonS3APILoginInformation GetLoginInformation()
         {
             _MonS3APIParser pp = this._CreateParser("PLoginInformation", false);

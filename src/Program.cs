@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using MonS3API;
+
+// The start: connects to Money S3 with the settings of lcs3view.ini beside the exe and runs the viewer
+// that the command line names.
+internal static class Program
+{
+    private const string Verbs = "";
+
+    [STAThread]
+    private static int Main(string[] args)
+    {
+        Application.EnableVisualStyles();
+        string folder = AppDomain.CurrentDomain.BaseDirectory;
+        IniFile ini = new IniFile(Path.Combine(folder, "lcs3view.ini"));
+        MonS3APIDataMain main = new MonS3APIDataMain();
+        try
+        {
+            string library = ini.ReadString("MonS3", "Library", string.Empty);
+            main.LoadDLL(library == string.Empty ? main.FindDLL() : Path.Combine(folder, library), "LCS3View");
+            string dataPath = ini.ReadString("MonS3", "DataPath", string.Empty);
+            main.SetDataPath(dataPath == string.Empty ? main.FindData() : Path.Combine(folder, dataPath));
+            MonS3APIDataProgram program = main.GetProgramInstance();
+            if (!program.Login(ini.ReadString("MonS3", "Password", string.Empty)))
+            {
+                MessageBox.Show("Money S3 refused the login.", "LCS3View");
+                return 1;
+            }
+            try
+            {
+                MonS3APIDataAgenda agenda = main.GetAgendaInstance();
+                agenda.OpenAgenda(ini.ReadString("MonS3", "Agenda", string.Empty));
+                return RunViewer(agenda, args);
+            }
+            finally
+            {
+                program.Logout();
+            }
+        }
+        catch (MonS3APIException e)
+        {
+            MessageBox.Show(e.Message + Environment.NewLine + e.Detail, "LCS3View");
+            return 1;
+        }
+        finally
+        {
+            main.UnLoadDLL();
+        }
+    }
+
+    private static int RunViewer(MonS3APIDataAgenda agenda, string[] args)
+    {
+        string verb = args.Length > 0 ? args[0] : string.Empty;
+        switch (verb)
+        {
+            default:
+                MessageBox.Show("Name the viewer to run:" + Verbs, "LCS3View");
+                return 2;
+        }
+    }
+}

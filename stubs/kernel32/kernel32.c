@@ -1,0 +1,162 @@
+/* Stand-in for the part of the Windows kernel32 API that LCS3View calls, built as libkernel32.so
+ * for Mono on Linux: LoadLibraryA, GetProcAddress and FreeLibrary over dlopen, dlsym and dlclose
+ * (MonS3APIDataMain loads Money S3's data library with them), and GetPrivateProfileStringA/W and
+ * WritePrivateProfileStringA reading and writing real INI files (IniFile, MonS3APIDataMain.FindDLL). */
+#include <dlfcn.h>
+#include <stdint.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+#include <strings.h>
+#include <ctype.h>
+
+void *LoadLibraryA(const char *path) { return dlopen(path, RTLD_NOW | RTLD_LOCAL); }
+
+void *GetProcAddress(void *module, const char *name) { return dlsym(module, name); }
+
+int FreeLibrary(void *module) { return dlclose(module) == 0; }
+
+static char *read_file(const char *path)
+{
+    FILE *f = fopen(path, "rb");
+    if (!f) return NULL;
+    fseek(f, 0, SEEK_END);
+    long n = ftell(f);
+    fseek(f, 0, SEEK_SET);
+    char *s = malloc(n + 1);
+    s[fread(s, 1, n, f)] = 0;
+    fclose(f);
+    return s;
+}
+
+static char *trim(char *s, char *end)
+{
+    while (s < end && isspace((unsigned char)*s)) s++;
+    while (end > s && isspace((unsigned char)end[-1])) end--;
+    *end = 0;
+    return s;
+}
+
+/* Walks the lines of an INI text. For the key of the section it reports the span of its line and
+ * of its value; the end of the section's last key line is reported in section_end (or -1). */
+static int find_key(const char *text, const char *section, const char *key,
+                    size_t *line_start, size_t *line_end, char **value, size_t *section_end)
+{
+    int in_section = 0;
+    *section_end = (size_t)-1;
+    for (size_t pos = 0; text[pos];) {
+        size_t eol = pos + strcspn(text + pos, "\n");
+        char *line = strndup(text + pos, eol - pos);
+        char *s = trim(line, line + strlen(line));
+        if (*s == '[') {
+            char *close = strchr(s, ']');
+            if (close) *close = 0;
+            in_section = strcasecmp(trim(s + 1, s + strlen(s)), section) == 0;
+            if (in_section) *section_end = text[eol] ? eol + 1 : eol;
+        } else if (in_section && *s && *s != ';') {
+            *section_end = text[eol] ? eol + 1 : eol;
+            char *eq = strchr(s, '=');
+            if (eq && (*eq = 0, strcasecmp(trim(s, eq), key) == 0)) {
+                *line_start = pos;
+                *line_end = *section_end;
+                *value = strdup(trim(eq + 1, eq + 1 + strlen(eq + 1)));
+                free(line);
+                return 1;
+            }
+        }
+        free(line);
+        pos = text[eol] ? eol + 1 : eol;
+    }
+    return 0;
+}
+
+static char *profile_value(const char *section, const char *key, const char *def, const char *file)
+{
+    char *text = read_file(file), *value = NULL;
+    size_t a, b, c;
+    if (text && section && key && find_key(text, section, key, &a, &b, &value, &c)) {
+        size_t n = strlen(value);
+        if (n >= 2 && (value[0] == '"' || value[0] == '\'') && value[n - 1] == value[0]) {
+            memmove(value, value + 1, n - 2);
+            value[n - 2] = 0;
+        }
+    }
+    free(text);
+    return value ? value : strdup(def ? def : "");
+}
+
+int GetPrivateProfileStringA(const char *section, const char *key, const char *def,
+                             char *buffer, int size, const char *file)
+{
+    char *value = profile_value(section, key, def, file);
+    int n = (int)strlen(value);
+    if (n > size - 1) n = size - 1;
+    memcpy(buffer, value, n);
+    buffer[n] = 0;
+    free(value);
+    return n;
+}
+
+static char *from_utf16(const uint16_t *s)
+{
+    if (!s) return NULL;
+    size_t n = 0;
+    while (s[n]) n++;
+    char *out = malloc(n * 3 + 1), *p = out;
+    for (size_t i = 0; i < n; i++) {
+        uint32_t c = s[i];
+        if (c >= 0xD800 && c < 0xDC00 && i + 1 < n) c = 0x10000 + ((c - 0xD800) << 10) + (s[++i] - 0xDC00);
+        if (c < 0x80) *p++ = c;
+        else if (c < 0x800) { *p++ = 0xC0 | c >> 6; *p++ = 0x80 | (c & 0x3F); }
+        else if (c < 0x10000) { *p++ = 0xE0 | c >> 12; *p++ = 0x80 | (c >> 6 & 0x3F); *p++ = 0x80 | (c & 0x3F); }
+        else { *p++ = 0xF0 | c >> 18; *p++ = 0x80 | (c >> 12 & 0x3F); *p++ = 0x80 | (c >> 6 & 0x3F); *p++ = 0x80 | (c & 0x3F); }
+    }
+    *p = 0;
+    return out;
+}
+
+int GetPrivateProfileStringW(const uint16_t *section, const uint16_t *key, const uint16_t *def,
+                             uint16_t *buffer, int size, const uint16_t *file)
+{
+    char *s = from_utf16(section), *k = from_utf16(key), *d = from_utf16(def), *f = from_utf16(file);
+    char *value = profile_value(s, k, d, f);
+    int n = 0;
+    for (const unsigned char *p = (const unsigned char *)value; *p && n < size - 2;) {
+        uint32_t c = *p++;
+        if (c >= 0xF0) { c = (c & 0x07) << 18 | (p[0] & 0x3F) << 12 | (p[1] & 0x3F) << 6 | (p[2] & 0x3F); p += 3; }
+        else if (c >= 0xE0) { c = (c & 0x0F) << 12 | (p[0] & 0x3F) << 6 | (p[1] & 0x3F); p += 2; }
+        else if (c >= 0xC0) { c = (c & 0x1F) << 6 | (p[0] & 0x3F); p += 1; }
+        if (c >= 0x10000) { buffer[n++] = 0xD800 + ((c - 0x10000) >> 10); c = 0xDC00 + ((c - 0x10000) & 0x3FF); }
+        buffer[n++] = c;
+    }
+    if (size > 0) buffer[n] = 0;
+    free(s); free(k); free(d); free(f); free(value);
+    return n;
+}
+
+long WritePrivateProfileStringA(const char *section, const char *key, const char *value, const char *file)
+{
+    char *text = read_file(file), *old = NULL;
+    if (!text) text = strdup("");
+    size_t start, end, section_end;
+    FILE *f = fopen(file, "wb");
+    if (!f) { free(text); return 0; }
+    if (find_key(text, section, key, &start, &end, &old, &section_end)) {
+        fwrite(text, 1, start, f);
+        fprintf(f, "%s=%s\n", key, value);
+        fputs(text + end, f);
+    } else if (section_end != (size_t)-1) {
+        fwrite(text, 1, section_end, f);
+        if (section_end > 0 && text[section_end - 1] != '\n') fputc('\n', f);
+        fprintf(f, "%s=%s\n", key, value);
+        fputs(text + section_end, f);
+    } else {
+        fputs(text, f);
+        if (*text && text[strlen(text) - 1] != '\n') fputc('\n', f);
+        fprintf(f, "[%s]\n%s=%s\n", section, key, value);
+    }
+    fclose(f);
+    free(old);
+    free(text);
+    return 1;
+}
