@@ -780,7 +780,7 @@ internal sealed class DocumentForm : System.Windows.Forms.Form
             textButton.Visible = false;
         }
 
-        if (GetDocument().GetObjectType() != S3ObjectType.VystavenaObjednavka || GetDocument().GetObjectType() != S3ObjectType.PrijataNabidka || GetDocument().GetObjectType() != S3ObjectType.VystavenaPoptavka || GetDocument().GetObjectType() != S3ObjectType.PrijatyDodList)
+        if (GetDocument().GetObjectType() != S3ObjectType.VystavenaObjednavka && GetDocument().GetObjectType() != S3ObjectType.PrijataNabidka && GetDocument().GetObjectType() != S3ObjectType.VystavenaPoptavka && GetDocument().GetObjectType() != S3ObjectType.PrijatyDodList)
         {
             printButton.Visible = false;
         }
@@ -865,7 +865,7 @@ internal sealed class DocumentForm : System.Windows.Forms.Form
     /// </summary>
     private void FillSummary()
     {
-        bool useAlternate = !string.IsNullOrEmpty(GetDocument().GetOptions().ajx());
+        bool useAlternate = !string.IsNullOrEmpty(GetDocument().GetOptions().GetReportTitle());
 
         pathLabel.Text = GetDocument().GetSelectedPath();
 
@@ -881,14 +881,14 @@ internal sealed class DocumentForm : System.Windows.Forms.Form
             taxLabelInRow = (Label)this.Controls.Find(string.Format(TextLookup.Lookup(-465334207), i.ToString()), true)[0];
             totalLabelInRow = (Label)this.Controls.Find(string.Format(TextLookup.Lookup(-465334191), i.ToString()), true)[0];
 
-            if (i < GetDocument().GetOptions().ql().Count)
+            if (i < GetDocument().GetOptions().GetRows().Count)
             {
-                PaymentBreakdown breakdown = GetDocument().GetOptions().ql()[i];
+                PaymentBreakdown breakdown = GetDocument().GetOptions().GetRows()[i];
 
-                rateLabel.Text = string.Format(TextLookup.Lookup(-465333829), breakdown.Principal().ToString(TextLookup.Lookup(-465333833)));
-                baseLabel.Text = useAlternate ? DateConverter.aga(breakdown.Discount()) : DateConverter.aga(breakdown.Interest());
-                taxLabelInRow.Text = useAlternate ? DateConverter.aga(breakdown.Surcharge()) : DateConverter.aga(breakdown.Fee());
-                totalLabelInRow.Text = useAlternate ? DateConverter.aga(breakdown.SubtotalTwo()) : DateConverter.aga(breakdown.SubtotalOne());
+                rateLabel.Text = string.Format(TextLookup.Lookup(-465333829), breakdown.Principal.ToString(TextLookup.Lookup(-465333833)));
+                baseLabel.Text = useAlternate ? DateConverter.aga(breakdown.Discount) : DateConverter.aga(breakdown.Interest);
+                taxLabelInRow.Text = useAlternate ? DateConverter.aga(breakdown.Surcharge) : DateConverter.aga(breakdown.Fee);
+                totalLabelInRow.Text = useAlternate ? DateConverter.aga(breakdown.SubtotalTwo) : DateConverter.aga(breakdown.SubtotalOne);
             }
             else
             {
@@ -899,9 +899,9 @@ internal sealed class DocumentForm : System.Windows.Forms.Form
             }
         }
 
-        totalLabel1.Text = useAlternate ? DateConverter.aga(GetDocument().GetOptions().qo()) : DateConverter.aga(GetDocument().GetOptions().ajw());
-        totalLabel2.Text = useAlternate ? DateConverter.aga(GetDocument().GetOptions().qp()) : DateConverter.aga(GetDocument().GetOptions().qm());
-        totalLabel3.Text = useAlternate ? DateConverter.aga(GetDocument().GetOptions().qq()) : DateConverter.aga(GetDocument().GetOptions().qn());
+        totalLabel1.Text = useAlternate ? DateConverter.aga(GetDocument().GetOptions().GetMsTotal()) : DateConverter.aga(GetDocument().GetOptions().GetMpTotal());
+        totalLabel2.Text = useAlternate ? DateConverter.aga(GetDocument().GetOptions().GetMtTotal()) : DateConverter.aga(GetDocument().GetOptions().GetMqTotal());
+        totalLabel3.Text = useAlternate ? DateConverter.aga(GetDocument().GetOptions().GetMsMtTotal()) : DateConverter.aga(GetDocument().GetOptions().GetCombinedTotal());
 
         if (GetDocument().GetObjectType() == S3ObjectType.VystavenaFaktura || GetDocument().GetObjectType() == S3ObjectType.OstatniPohledavka || GetDocument().GetObjectType() == S3ObjectType.PrijataFaktura || GetDocument().GetObjectType() == S3ObjectType.OstatniZavazek)
         {

@@ -1,13 +1,14 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using landeria;
 using MonS3API;
 
 // The start: connects to Money S3 with the settings of lcs3view.ini beside the exe and runs the viewer
 // that the command line names.
 internal static class Program
 {
-    private const string Verbs = "";
+    private const string Verbs = "\n  document <S3ObjectType> <documentId> <ownerId>";
 
     [STAThread]
     private static int Main(string[] args)
@@ -52,12 +53,29 @@ internal static class Program
 
     private static int RunViewer(MonS3APIDataAgenda agenda, string[] args)
     {
-        string verb = args.Length > 0 ? args[0] : string.Empty;
-        switch (verb)
+        try
         {
-            default:
-                MessageBox.Show("Name the viewer to run:" + Verbs, "LCS3View");
-                return 2;
+            switch (args.Length > 0 ? args[0] : string.Empty)
+            {
+                case "document":
+                    DocumentEditorModel document = new DocumentEditorModel((S3ObjectType)Enum.Parse(typeof(S3ObjectType), args[1]), agenda, int.Parse(args[2]), 0, int.Parse(args[3]));
+                    return Result(document.ShowEditor(null), document.GetMessage());
+            }
         }
+        catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException)
+        {
+        }
+        MessageBox.Show("Name the viewer to run:" + Verbs, "LCS3View");
+        return 2;
+    }
+
+    // A viewer that returned false has its message shown.
+    private static int Result(bool shown, string message)
+    {
+        if (!shown)
+        {
+            MessageBox.Show(message, "LCS3View");
+        }
+        return shown ? 0 : 1;
     }
 }

@@ -43,7 +43,7 @@ internal sealed class DocumentRowModel
             }
         }
         using (DetailsForm form = new DetailsForm()) {
-            form.Record(this);
+            form.SetRecord(this);
             form.ShowDialog();
             bChanged = true;
         }
@@ -86,7 +86,7 @@ internal sealed class DocumentRowModel
             TextLookup.Lookup(-465334414),
             string.Format(TextLookup.Lookup(-465334461), rowId)
         };
-        MonS3API.MonS3APIDataSelectResult result = QueryHelper.SelectFirst(agenda, tableName, QueryHelper.an.qt(conditions), null, null, 0, -1);
+        MonS3API.MonS3APIDataSelectResult result = QueryHelper.SelectFirst(agenda, tableName, QueryHelper.WhereBuilder.Build(conditions), null, null, 0, -1);
         if (result == null) {
             return;
         }

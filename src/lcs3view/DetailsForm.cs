@@ -70,7 +70,7 @@ internal sealed class DetailsForm : System.Windows.Forms.Form
 		this.nameTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328639)]).ToString();
 		this.codeTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328611)]).ToString();
 		this.amountTextBox.Text = DateConverter.aga((decimal)this.Record().GetRow()[TextLookup.Lookup(-465328529)], 4);
-		this.currencyLabel.Text = this.Record().GetParent().xc();
+		this.currencyLabel.Text = this.Record().GetParent().GetCurrencyCode();
 		this.valueTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328518)]).ToString();
 		this.unitTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328522)]).ToString();
 		this.rateTextBox.Text = ((decimal)this.Record().GetRow()[TextLookup.Lookup(-465328554)]).ToString(TextLookup.Lookup(-465333833));

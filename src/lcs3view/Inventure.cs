@@ -306,12 +306,12 @@ internal sealed class SummaryBuilder
             GetRows().Add(oRow); ;
         }
         //
-        SetMpTotal(GetMpTotal() + oRow.Interest());
-        SetMqTotal(GetMqTotal() + oRow.Fee());
-        SetCombinedTotal(GetCombinedTotal() + oRow.Interest() + oRow.Fee());
-        SetMsTotal(GetMsTotal() + oRow.Discount());
-        SetMtTotal(GetMtTotal() + oRow.Surcharge());
-        SetMsMtTotal(GetMsMtTotal() + oRow.Discount() + oRow.Surcharge());
+        SetMpTotal(GetMpTotal() + oRow.Interest);
+        SetMqTotal(GetMqTotal() + oRow.Fee);
+        SetCombinedTotal(GetCombinedTotal() + oRow.Interest + oRow.Fee);
+        SetMsTotal(GetMsTotal() + oRow.Discount);
+        SetMtTotal(GetMtTotal() + oRow.Surcharge);
+        SetMsMtTotal(GetMsMtTotal() + oRow.Discount + oRow.Surcharge);
     }
     private void FillOrderOption()
     {

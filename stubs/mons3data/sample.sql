@@ -5,3 +5,26 @@ INSERT INTO UserRights VALUES (1, 'Agendas', 'Read');
 INSERT INTO Agendas VALUES ('S3A', 'Sample Trading s.r.o.');
 ATTACH 'S3A.db' AS agenda;
 INSERT INTO agenda.Years VALUES (2025, '2025-01-01', '2025-12-31', 2, '025'), (2026, '2026-01-01', '2026-12-31', 2, '026');
+INSERT INTO agenda.win_api_settings VALUES ('LCS3View', 'HomeCurrency', 'CZK', NULL), ('LCS3View', 'DoubleEntry', 'True', NULL);
+INSERT INTO agenda.CinPlan (CIN_CISLO, SYS_CISLO, SYS_DATUM_OD, SYS_TYP, SYS_CIN_CISLO1, POCET_HOD1)
+    VALUES ('', 1, '2025-01-01', 1, 1, 160);
+-- Issued invoice 1 (document VystavenaFaktura 1 0) with two items.
+INSERT INTO agenda.IssuedInvoices (ID, RegisterID, Number, Name, Reference, PartnerCode, ContactName, DeliveryAddress,
+    PaymentType, IssueDate, DueDate, TaxDate, ShipDate, Status, Posted, Note, OrderNumber, SupplierRef, CustomerRef,
+    ProjectCode, WarehouseCode, ConstantSymbol, SpecificSymbol, CurrencyCode, SubjectName, AccountCode, OwnerName,
+    Total, Rate1, Base1, Vat1, Rate2, Base2, Vat2)
+    VALUES (1, 0, 'FV2026001', 'Alfa Trade s.r.o.', 'Goods and installation', 'ALFA', 'Petr Novak', 'Dlouha 12, Praha',
+    'Bank transfer', '2026-03-02', '2026-03-16', '2026-03-02', '2026-03-01', 'D', 1, 'Thank you for your order',
+    'OP2026017', 'Supplier note', 'Customer note', 'PRJ-7', 'Main store', '0308', '2026', 'CZK', 'Sales', '311/604', 'Domestic',
+    802, 12, 500, 60, 21, 200, 42);
+INSERT INTO agenda.IssuedInvoiceItems (ID, RegisterID, Position, Name, StockCode, Price, Discount, PriceType, VatRate,
+    Quantity, UnitCode, AccountCode, OwnerName, VariableSymbol, StockNote, StoreID, RowID)
+    VALUES (1, 0, 2, 'Installation service', 'SRV-01', 500, 0, 0, 12, 1, 'h', '311/602', 'Domestic', '2026001', '', 1, 2),
+           (1, 0, 1, 'Widget', 'WID-10', 100, 0, 0, 21, 2, 'pcs', '311/604', 'Domestic', '2026001', 'Blue', 1, 1);
+-- Issued invoice 2, made from received order 20 (document VystavenaFaktura 2 0): its items come from the order.
+INSERT INTO agenda.IssuedInvoices (ID, RegisterID, Number, Name, Reference, PaymentType, Status, Note, OrderNumber, Total, Rate2, Base2, Vat2)
+    VALUES (2, 0, 'FV2026002', 'Beta Shop a.s.', 'Spare parts', 'Cash', 'O', 'Invoice from the order', 'OP2026020', 121, 21, 100, 21);
+INSERT INTO agenda.Orders (ID, RegisterID, InvoiceID, OrderKind, Number, Name, OrderDate, DeliveryDate, ConfirmedDate, DueDate)
+    VALUES (20, 0, 2, 'Received', 'OP2026020', 'Beta Shop a.s.', '2026-03-05', '2026-03-09', '2026-03-06', '2026-03-20');
+INSERT INTO agenda.OrderItems (ID, RegisterID, Position, Name, Code, Price, PriceMode, VatRate, Quantity, Unit, ItemType)
+    VALUES (20, 0, 1, 'Spare part', 'SP-1', 25, 0, 21, 4, 'pcs', 0);

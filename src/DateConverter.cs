@@ -1,0 +1,36 @@
+using System;
+
+// Dates, numbers and amounts as the viewers show them.
+internal static class DateConverter
+{
+    public static string Format(DateTime value)
+    {
+        return value == DateTime.MinValue ? string.Empty : value.ToShortDateString();
+    }
+
+    public static string Format(int value)
+    {
+        return value.ToString();
+    }
+
+    public static string Format(string value)
+    {
+        return value.Trim();
+    }
+
+    public static string aga(decimal amount)
+    {
+        return aga(amount, 2);
+    }
+
+    public static string aga(decimal amount, int decimals)
+    {
+        return amount.ToString("N" + decimals);
+    }
+
+    // The part of an amount including VAT at the rate (in percent) that is not VAT.
+    public static decimal aga(decimal amount, decimal rate, int decimals)
+    {
+        return Math.Round(amount * 100 / (100 + rate), decimals, MidpointRounding.AwayFromZero);
+    }
+}
