@@ -28,3 +28,9 @@ INSERT INTO agenda.Orders (ID, RegisterID, InvoiceID, OrderKind, Number, Name, O
     VALUES (20, 0, 2, 'Received', 'OP2026020', 'Beta Shop a.s.', '2026-03-05', '2026-03-09', '2026-03-06', '2026-03-20');
 INSERT INTO agenda.OrderItems (ID, RegisterID, Position, Name, Code, Price, PriceMode, VatRate, Quantity, Unit, ItemType)
     VALUES (20, 0, 1, 'Spare part', 'SP-1', 25, 0, 21, 4, 'pcs', 0);
+-- Received invoice 3 (document PrijataFaktura 3 0): its first row is linked to an amount, its price includes VAT.
+INSERT INTO agenda.ReceivedInvoices (ID, RegisterID, Number, Name, PartnerCode, IssueDate, DueDate, Status, VariableSymbol, Total, Rate2, Base2, Vat2)
+    VALUES (3, 0, 'FP2026003', 'Gama Supply s.r.o.', 'GAMA', '2026-03-03', '2026-03-17', 'D', '2026003', 242, 21, 200, 42);
+INSERT INTO agenda.ReceivedInvoiceItems (ID, RegisterID, Position, Name, StockCode, Price, PriceType, VatRate, Quantity, UnitCode, Linked, RowID)
+    VALUES (3, 0, 1, 'Material', 'MAT-1', 121, 1, 21, 1, 'kg', 1, 1), (3, 0, 2, 'Freight', 'FRT', 100, 0, 21, 1, '', 0, 2);
+INSERT INTO agenda.LinkedAmounts VALUES ('FP', 3, 0, 0, 1, 150);
