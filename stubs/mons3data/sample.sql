@@ -34,3 +34,18 @@ INSERT INTO agenda.ReceivedInvoices (ID, RegisterID, Number, Name, PartnerCode, 
 INSERT INTO agenda.ReceivedInvoiceItems (ID, RegisterID, Position, Name, StockCode, Price, PriceType, VatRate, Quantity, UnitCode, Linked, RowID)
     VALUES (3, 0, 1, 'Material', 'MAT-1', 121, 1, 21, 1, 'kg', 1, 1), (3, 0, 2, 'Freight', 'FRT', 100, 0, 21, 1, '', 0, 2);
 INSERT INTO agenda.LinkedAmounts VALUES ('FP', 3, 0, 0, 1, 150);
+-- Other receivable 4 and other liability 5 (document OstatniPohledavka 4 0, OstatniZavazek 5 0).
+INSERT INTO agenda.OtherReceivables (ID, RegisterID, Number, Name, Text, Partner, IssueDate, Maturity, Booked, VarSymbol, Amount, Breakdown, Rate2, BaseHigh, VatHigh)
+    VALUES (4, 0, 'OP2026004', 'Delta Leasing a.s.', 'Office rent April', 'DELTA', '2026-04-01', '2026-04-15', 1, '2026004', 12100, 0, 21, 10000, 2100);
+INSERT INTO agenda.OtherReceivableItems (DocumentID, RegisterID, Position, Name, Price, PriceType, VatRate, Quantity, PrePosting)
+    VALUES (4, 0, 1, 'Office rent', 10000, 0, 21, 1, '3P');
+INSERT INTO agenda.OtherLiabilities (ID, RegisterID, Number, Name, Partner, Address, IssueDate, Maturity, VarSymbol, Amount, Breakdown, BaseZero)
+    VALUES (5, 0, 'OZ2026005', 'City Office', 'CITY', 'Marianske nam. 2, Praha', '2026-04-02', '2026-04-30', '2026005', 500, 1, 500);
+INSERT INTO agenda.OtherLiabilityPostings (PostingID, RegisterID, Name, Sum, SumType, VatRate, Debit, Credit, VarSymbol)
+    VALUES (5, 0, 'Local fee', 500, 0, 0, '538', '321', '2026005');
+-- Stock document 6 of kind PR (document Prijemka 6 0, or any of the seven stock types): its second row is linked.
+INSERT INTO agenda.StockDocuments (ID, RegisterID, Kind, DefaultID, DocNumber, Firm, Name, StoreName, Date, ShipDate, Note, RateHigh, PriceHigh, VatAmountHigh)
+    VALUES (6, 0, 'PR', 0, 'PR2026006', 'Gama Supply s.r.o.', '2026006', 'Main store', '2026-03-05', '2026-03-04', 'Delivery of material', 21, 350, 73.5);
+INSERT INTO agenda.StockItems (Kind, DocID, RegisterID, Position, ItemName, Code, Price, PriceType, VAT, Quantity, Unit, DebitAccount, CreditAccount, ItemType, Linked, LineID)
+    VALUES ('PR', 6, 0, 1, 'Boards', 'BRD', 200, 0, 21, 1, 'm3', '131', '321', 0, 0, 1), ('PR', 6, 0, 2, 'Nails', 'NL', 181.5, 1, 21, 1, 'kg', '131', '321', 0, 1, 2);
+INSERT INTO agenda.LinkedAmounts VALUES ('PR', 6, 0, 0, 2, 180);

@@ -89,3 +89,81 @@ CREATE TABLE ReceivedInvoiceItems (
     StoreID INTEGER, Linked BOOLEAN, RowID INTEGER, ID INTEGER, RegisterID INTEGER);
 -- The amounts linked to an item row of a received invoice or stock document (DocumentRowModel.LoadAmounts).
 CREATE TABLE LinkedAmounts (DocKind VARCHAR(10), DocID INTEGER, RegisterID INTEGER, Closed BOOLEAN, RowID INTEGER, Price DECIMAL(15,4));
+CREATE TABLE OtherReceivables (
+    Number VARCHAR(100), Name VARCHAR(100), Text VARCHAR(100), Partner VARCHAR(100), Contact VARCHAR(100),
+    Address VARCHAR(100), IssueDate DATE, Maturity DATE, VatDate DATE, PaymentDate DATE, ValidUntil DATE,
+    Booked BOOLEAN, Note VARCHAR(100), VarSymbol VARCHAR(100), ConstSym VARCHAR(100), BranchNo VARCHAR(100),
+    CentreCode VARCHAR(100), CurrencyName VARCHAR(100), TermsText VARCHAR(100), Remark VARCHAR(100),
+    GroupCode VARCHAR(100), Subject VARCHAR(100), PrePosting VARCHAR(100), VatClass VARCHAR(100),
+    Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), PrintDate DATE,
+    PrintForm VARCHAR(100), Amount DECIMAL(15,4), TotalCur DECIMAL(15,4), Breakdown INTEGER, ID INTEGER,
+    RegisterID INTEGER, BaseZero DECIMAL(15,2), BaseZeroCur DECIMAL(15,2), Rate1 DECIMAL(15,2),
+    BaseLow DECIMAL(15,2), VatLow DECIMAL(15,2), BaseLowCur DECIMAL(15,2), VatLowCur DECIMAL(15,2),
+    Rate2 DECIMAL(15,2), BaseHigh DECIMAL(15,2), VatHigh DECIMAL(15,2), BaseHighCur DECIMAL(15,2),
+    VatHighCur DECIMAL(15,2), Rate3 DECIMAL(15,2), Base3 DECIMAL(15,2), Vat3 DECIMAL(15,2), BaseCur3 DECIMAL(15,2),
+    VatCur3 DECIMAL(15,2), Rate4 DECIMAL(15,2), Base4 DECIMAL(15,2), Vat4 DECIMAL(15,2), BaseCur4 DECIMAL(15,2),
+    VatCur4 DECIMAL(15,2), Rate5 DECIMAL(15,2), Base5 DECIMAL(15,2), Vat5 DECIMAL(15,2), BaseCur5 DECIMAL(15,2),
+    VatCur5 DECIMAL(15,2), Rate6 DECIMAL(15,2), Base6 DECIMAL(15,2), Vat6 DECIMAL(15,2), BaseCur6 DECIMAL(15,2),
+    VatCur6 DECIMAL(15,2), RowOrder3 INTEGER, RowOrder4 INTEGER, RowOrder5 INTEGER, RowOrder6 INTEGER,
+    InsertAt1 INTEGER, InsertAt2 INTEGER, ForeignCurrency VARCHAR(3), DisplayMode INTEGER,
+    RateFactor DECIMAL(15,4));
+CREATE TABLE OtherLiabilities (
+    Number VARCHAR(100), Name VARCHAR(100), Partner VARCHAR(100), Contact VARCHAR(100), Address VARCHAR(100),
+    IssueDate DATE, Maturity DATE, VatDate DATE, PaymentDate DATE, ValidUntil DATE, Booked BOOLEAN,
+    Note VARCHAR(100), VarSymbol VARCHAR(100), ConstSym VARCHAR(100), BranchNo VARCHAR(100),
+    CentreCode VARCHAR(100), CurrencyName VARCHAR(100), TermsText VARCHAR(100), Remark VARCHAR(100),
+    GroupCode VARCHAR(100), Subject VARCHAR(100), PrePosting VARCHAR(100), VatClass VARCHAR(100),
+    Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), PrintDate DATE,
+    PrintForm VARCHAR(100), Amount DECIMAL(15,4), TotalCur DECIMAL(15,4), Breakdown INTEGER, ID INTEGER,
+    RegisterID INTEGER, BaseZero DECIMAL(15,2), BaseZeroCur DECIMAL(15,2), Rate1 DECIMAL(15,2),
+    BaseLow DECIMAL(15,2), VatLow DECIMAL(15,2), BaseLowCur DECIMAL(15,2), VatLowCur DECIMAL(15,2),
+    Rate2 DECIMAL(15,2), BaseHigh DECIMAL(15,2), VatHigh DECIMAL(15,2), BaseHighCur DECIMAL(15,2),
+    VatHighCur DECIMAL(15,2), Rate3 DECIMAL(15,2), Base3 DECIMAL(15,2), Vat3 DECIMAL(15,2), BaseCur3 DECIMAL(15,2),
+    VatCur3 DECIMAL(15,2), Rate4 DECIMAL(15,2), Base4 DECIMAL(15,2), Vat4 DECIMAL(15,2), BaseCur4 DECIMAL(15,2),
+    VatCur4 DECIMAL(15,2), Rate5 DECIMAL(15,2), Base5 DECIMAL(15,2), Vat5 DECIMAL(15,2), BaseCur5 DECIMAL(15,2),
+    VatCur5 DECIMAL(15,2), Rate6 DECIMAL(15,2), Base6 DECIMAL(15,2), Vat6 DECIMAL(15,2), BaseCur6 DECIMAL(15,2),
+    VatCur6 DECIMAL(15,2), RowOrder3 INTEGER, RowOrder4 INTEGER, RowOrder5 INTEGER, RowOrder6 INTEGER,
+    InsertAt1 INTEGER, InsertAt2 INTEGER, ForeignCurrency VARCHAR(3), DisplayMode INTEGER,
+    RateFactor DECIMAL(15,4));
+CREATE TABLE StockDocuments (
+    Kind VARCHAR(100), DefaultID INTEGER, DocNumber VARCHAR(100), Firm VARCHAR(100), Reference VARCHAR(100),
+    ContactName VARCHAR(100), StoreName VARCHAR(100), Date DATE, ShipDate DATE, Note VARCHAR(100),
+    SupplierNote VARCHAR(100), CustomerNote VARCHAR(100), Name VARCHAR(100), ConstantSymbol VARCHAR(100),
+    Symbol VARCHAR(100), BranchCode VARCHAR(100), CostCentre VARCHAR(100), CurrencyCode VARCHAR(100),
+    PaymentTerms VARCHAR(100), DeliveryTerms VARCHAR(100), ContactPhone VARCHAR(100), ContactEmail VARCHAR(100),
+    BillingAddress VARCHAR(100), ShippingAddress VARCHAR(100), TaxRegime VARCHAR(100), DiscountNote VARCHAR(100),
+    Units VARCHAR(100), Serials VARCHAR(100), Lots VARCHAR(100), Packing VARCHAR(100), InternalNotes VARCHAR(100),
+    CategoryName VARCHAR(100), CreatedBy VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100),
+    ID INTEGER, RegisterID INTEGER, BaseNone DECIMAL(15,2), BaseZeroCur DECIMAL(15,2), RateLow DECIMAL(15,2),
+    PriceLow DECIMAL(15,2), VatAmountLow DECIMAL(15,2), BaseLowCur DECIMAL(15,2), VatLowCur DECIMAL(15,2),
+    RateHigh DECIMAL(15,2), PriceHigh DECIMAL(15,2), VatAmountHigh DECIMAL(15,2), BaseHighCur DECIMAL(15,2),
+    VatHighCur DECIMAL(15,2), VatRate3 DECIMAL(15,2), Base3 DECIMAL(15,2), Vat3 DECIMAL(15,2),
+    BaseCur3 DECIMAL(15,2), VatCur3 DECIMAL(15,2), VatRate4 DECIMAL(15,2), Base4 DECIMAL(15,2), Vat4 DECIMAL(15,2),
+    BaseCur4 DECIMAL(15,2), VatCur4 DECIMAL(15,2), VatRate5 DECIMAL(15,2), Base5 DECIMAL(15,2), Vat5 DECIMAL(15,2),
+    BaseCur5 DECIMAL(15,2), VatCur5 DECIMAL(15,2), VatRate6 DECIMAL(15,2), Base6 DECIMAL(15,2), Vat6 DECIMAL(15,2),
+    BaseCur6 DECIMAL(15,2), VatCur6 DECIMAL(15,2), RowOrder3 INTEGER, RowOrder4 INTEGER, RowOrder5 INTEGER,
+    RowOrder6 INTEGER, InsertAt1 INTEGER, InsertAt2 INTEGER, ForeignCurrency VARCHAR(3), DisplayMode INTEGER,
+    RateFactor DECIMAL(15,4));
+CREATE TABLE StockItems (
+    ItemType INTEGER, ItemName VARCHAR(100), Code VARCHAR(100), Price DECIMAL(15,4), PriceCur DECIMAL(15,4),
+    Discount DECIMAL(15,4), PriceType INTEGER, VAT DECIMAL(15,4), Quantity DECIMAL(15,4), Unit VARCHAR(100),
+    DebitAccount VARCHAR(100), CreditAccount VARCHAR(100), CreatedBy VARCHAR(100), ModifiedBy VARCHAR(100),
+    ApprovedBy VARCHAR(100), VariableSymbol VARCHAR(100), Position INTEGER, ItemNote VARCHAR(100), StoreID INTEGER,
+    Linked BOOLEAN, LineID INTEGER, Kind VARCHAR(10), DocID INTEGER, RegisterID INTEGER);
+-- The items of an other receivable or liability; with Breakdown = 1 its postings instead.
+CREATE TABLE OtherReceivableItems (
+    Name VARCHAR(100), Price DECIMAL(15,4), PriceCur DECIMAL(15,4), PriceType INTEGER, VatRate DECIMAL(15,4), Quantity DECIMAL(15,4),
+    UnitCode VARCHAR(100), PrePosting VARCHAR(100), VatClass VARCHAR(100), Department VARCHAR(100), ModifiedBy VARCHAR(100),
+    ApprovedBy VARCHAR(100), VariableSymbol VARCHAR(100), Position INTEGER, DocumentID INTEGER, RegisterID INTEGER);
+CREATE TABLE OtherReceivablePostings (
+    Name VARCHAR(100), Sum DECIMAL(15,4), PriceCur DECIMAL(15,4), SumType INTEGER, VatRate DECIMAL(15,4), Debit VARCHAR(20),
+    Credit VARCHAR(20), Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), VarSymbol VARCHAR(100),
+    PostingID INTEGER, RegisterID INTEGER);
+CREATE TABLE OtherLiabilityItems (
+    Name VARCHAR(100), Price DECIMAL(15,4), PriceCur DECIMAL(15,4), PriceType INTEGER, VatRate DECIMAL(15,4), Quantity DECIMAL(15,4),
+    UnitCode VARCHAR(100), PrePosting VARCHAR(100), VatClass VARCHAR(100), Department VARCHAR(100), ModifiedBy VARCHAR(100),
+    ApprovedBy VARCHAR(100), VariableSymbol VARCHAR(100), Position INTEGER, DocumentID INTEGER, RegisterID INTEGER);
+CREATE TABLE OtherLiabilityPostings (
+    Name VARCHAR(100), Sum DECIMAL(15,4), PriceCur DECIMAL(15,4), SumType INTEGER, VatRate DECIMAL(15,4), Debit VARCHAR(20),
+    Credit VARCHAR(20), Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), VarSymbol VARCHAR(100),
+    PostingID INTEGER, RegisterID INTEGER);

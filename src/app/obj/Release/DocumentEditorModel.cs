@@ -1645,7 +1645,7 @@ internal sealed class DocumentEditorModel
         int num = 0;
         MonS3APIDataSelectResult incRem = QueryHelper.SelectFirst(this.GetAgenda(), TextLookup.Lookup(-465328075), QueryHelper.WhereBuilder.Build(new string[]
         {
-            string.Format(TextLookup.Lookup(-465328124), this.GetDocumentId()),
+            string.Format(TextLookup.Lookup(-465328266), this.GetDocumentId()),
             string.Format(TextLookup.Lookup(-465328316), this.GetOwnerId())
         }), null, null, 0, -1);
         if (incRem != null)
