@@ -24,8 +24,11 @@ INSERT INTO agenda.IssuedInvoiceItems (ID, RegisterID, Position, Name, StockCode
 -- Issued invoice 2, made from received order 20 (document VystavenaFaktura 2 0): its items come from the order.
 INSERT INTO agenda.IssuedInvoices (ID, RegisterID, Number, Name, Reference, PaymentType, Status, Note, OrderNumber, Total, Rate2, Base2, Vat2)
     VALUES (2, 0, 'FV2026002', 'Beta Shop a.s.', 'Spare parts', 'Cash', 'O', 'Invoice from the order', 'OP2026020', 121, 21, 100, 21);
-INSERT INTO agenda.Orders (ID, RegisterID, InvoiceID, OrderKind, Number, Name, OrderDate, DeliveryDate, ConfirmedDate, DueDate)
-    VALUES (20, 0, 2, 'Received', 'OP2026020', 'Beta Shop a.s.', '2026-03-05', '2026-03-09', '2026-03-06', '2026-03-20');
+-- The order also opens by itself (document PrijataObjednavka 20 0, or any of the six order, offer and inquiry types).
+INSERT INTO agenda.Orders (ID, RegisterID, InvoiceID, OrderKind, Number, Name, Remarks, Payment, OrderNo, VariableSymbol, OrderDate, DeliveryDate,
+    ConfirmedDate, DueDate, RateHigh, PriceHigh, VatAmountHigh)
+    VALUES (20, 0, 2, 'Received', 'OP2026020', 'Beta Shop a.s.', 'Deliver by van', 'Cash', 'B-778', 'Please call before delivery', '2026-03-05',
+    '2026-03-09', '2026-03-06', '2026-03-20', 21, 100, 21);
 INSERT INTO agenda.OrderItems (ID, RegisterID, Position, Name, Code, Price, PriceMode, VatRate, Quantity, Unit, ItemType)
     VALUES (20, 0, 1, 'Spare part', 'SP-1', 25, 0, 21, 4, 'pcs', 0);
 -- Received invoice 3 (document PrijataFaktura 3 0): its first row is linked to an amount, its price includes VAT.
@@ -49,3 +52,16 @@ INSERT INTO agenda.StockDocuments (ID, RegisterID, Kind, DefaultID, DocNumber, F
 INSERT INTO agenda.StockItems (Kind, DocID, RegisterID, Position, ItemName, Code, Price, PriceType, VAT, Quantity, Unit, DebitAccount, CreditAccount, ItemType, Linked, LineID)
     VALUES ('PR', 6, 0, 1, 'Boards', 'BRD', 200, 0, 21, 1, 'm3', '131', '321', 0, 0, 1), ('PR', 6, 0, 2, 'Nails', 'NL', 181.5, 1, 21, 1, 'kg', '131', '321', 0, 1, 2);
 INSERT INTO agenda.LinkedAmounts VALUES ('PR', 6, 0, 0, 2, 180);
+-- Cash document 7, bank document 8 and internal document 9 (document PokladniDoklad 7 0, BankovniDoklad 8 0, InterniDoklad 9 0).
+INSERT INTO agenda.CashDocuments (ID, RegisterID, Number, Name, Partner, Income, Description, IssueDate, VatDate, ValidTo, ClosingDate, Payee, VarSymbol, Note, Breakdown, RateLow, PriceLow, VatAmountLow)
+    VALUES (7, 0, 'PD2026007', 'Post office', 'POST', 0, 'Stamps', '2026-03-10', '2026-03-10', NULL, '2026-03-10', 'Cashier', '2026007', 'Paid in cash', 0, 12, 100, 12);
+INSERT INTO agenda.CashItems (DocumentID, RegisterID, Position, Name, Price, PriceType, VatRate, Quantity, UnitCode, PrePosting)
+    VALUES (7, 0, 1, 'Stamps', 100, 0, 12, 1, 'pcs', '5P');
+INSERT INTO agenda.BankDocuments (ID, RegisterID, Number, Name, Partner, Income, BankAccount, Address, StatementPage, IssueDate, VatDate, Maturity, ValidTo, SubjectName, VarSymbol, Breakdown, BaseNone)
+    VALUES (8, 0, 'BV2026008', 'Alfa Trade s.r.o.', 'ALFA', 1, '19-2000145399', '0800', 3, '2026-03-12', '2026-03-12', '2026-03-12', '2026-03-12', 'Payment of FV2026001', '2026001', 1, 802);
+INSERT INTO agenda.BankPostings (PostingID, RegisterID, Name, Sum, SumType, VatRate, Debit, Credit, VarSymbol)
+    VALUES (8, 0, 'Payment of FV2026001', 802, 0, 0, '221', '311', '2026001');
+INSERT INTO agenda.InternalDocuments (ID, RegisterID, Number, Name, PageCount, IssueDate, VatDate, ValidTo, Breakdown, BaseNone)
+    VALUES (9, 0, 'ID2026009', 'Year-end accrual', 2, '2026-03-31', '2026-03-31', '2026-03-31', 0, 1500);
+INSERT INTO agenda.InternalItems (DocumentID, RegisterID, Position, Name, Price, PriceType, VatRate, Quantity, PrePosting)
+    VALUES (9, 0, 1, 'Accrued rent', 1500, 0, 0, 1, 'ID');

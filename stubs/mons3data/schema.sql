@@ -167,3 +167,88 @@ CREATE TABLE OtherLiabilityPostings (
     Name VARCHAR(100), Sum DECIMAL(15,4), PriceCur DECIMAL(15,4), SumType INTEGER, VatRate DECIMAL(15,4), Debit VARCHAR(20),
     Credit VARCHAR(20), Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), VarSymbol VARCHAR(100),
     PostingID INTEGER, RegisterID INTEGER);
+-- Cash, bank and internal documents; Breakdown = 1 reads their postings (double-entry agenda) or tax records.
+CREATE TABLE CashDocuments (
+    Income BOOLEAN, Number VARCHAR(100), Name VARCHAR(100), Partner VARCHAR(100), BankAccount VARCHAR(100),
+    StatementPage INTEGER, PageCount INTEGER, Contact VARCHAR(100), Description VARCHAR(100), Address VARCHAR(100),
+    IssueDate DATE, Maturity DATE, VatDate DATE, ValidTo DATE, Note VARCHAR(100), ClosingDate DATE,
+    VarSymbol VARCHAR(100), ConstSym VARCHAR(100), BranchNo VARCHAR(100), CentreCode VARCHAR(100),
+    CurrencyName VARCHAR(100), TermsText VARCHAR(100), Remark VARCHAR(100), GroupCode VARCHAR(100),
+    SubjectName VARCHAR(100), Payee VARCHAR(100), PrePosting VARCHAR(100), VatClass VARCHAR(100),
+    Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), Breakdown INTEGER, ID INTEGER,
+    RegisterID INTEGER, BaseNone DECIMAL(15,2), BaseZeroCur DECIMAL(15,2), RateLow DECIMAL(15,2),
+    PriceLow DECIMAL(15,2), VatAmountLow DECIMAL(15,2), BaseLowCur DECIMAL(15,2), VatLowCur DECIMAL(15,2),
+    RateHigh DECIMAL(15,2), PriceHigh DECIMAL(15,2), VatAmountHigh DECIMAL(15,2), BaseHighCur DECIMAL(15,2),
+    VatHighCur DECIMAL(15,2), VatRate3 DECIMAL(15,2), Base3 DECIMAL(15,2), Vat3 DECIMAL(15,2),
+    BaseCur3 DECIMAL(15,2), VatCur3 DECIMAL(15,2), VatRate4 DECIMAL(15,2), Base4 DECIMAL(15,2), Vat4 DECIMAL(15,2),
+    BaseCur4 DECIMAL(15,2), VatCur4 DECIMAL(15,2), VatRate5 DECIMAL(15,2), Base5 DECIMAL(15,2), Vat5 DECIMAL(15,2),
+    BaseCur5 DECIMAL(15,2), VatCur5 DECIMAL(15,2), VatRate6 DECIMAL(15,2), Base6 DECIMAL(15,2), Vat6 DECIMAL(15,2),
+    BaseCur6 DECIMAL(15,2), VatCur6 DECIMAL(15,2), RowOrder3 INTEGER, RowOrder4 INTEGER, RowOrder5 INTEGER,
+    RowOrder6 INTEGER, InsertAt1 INTEGER, InsertAt2 INTEGER, ForeignCurrency VARCHAR(3), DisplayMode INTEGER,
+    RateFactor DECIMAL(15,4));
+CREATE TABLE BankDocuments (
+    Income BOOLEAN, Number VARCHAR(100), Name VARCHAR(100), Partner VARCHAR(100), BankAccount VARCHAR(100),
+    StatementPage INTEGER, PageCount INTEGER, Contact VARCHAR(100), Description VARCHAR(100), Address VARCHAR(100),
+    IssueDate DATE, Maturity DATE, VatDate DATE, ValidTo DATE, Note VARCHAR(100), ClosingDate DATE,
+    VarSymbol VARCHAR(100), ConstSym VARCHAR(100), BranchNo VARCHAR(100), CentreCode VARCHAR(100),
+    CurrencyName VARCHAR(100), TermsText VARCHAR(100), Remark VARCHAR(100), GroupCode VARCHAR(100),
+    SubjectName VARCHAR(100), Payee VARCHAR(100), PrePosting VARCHAR(100), VatClass VARCHAR(100),
+    Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), Breakdown INTEGER, ID INTEGER,
+    RegisterID INTEGER, BaseNone DECIMAL(15,2), BaseZeroCur DECIMAL(15,2), RateLow DECIMAL(15,2),
+    PriceLow DECIMAL(15,2), VatAmountLow DECIMAL(15,2), BaseLowCur DECIMAL(15,2), VatLowCur DECIMAL(15,2),
+    RateHigh DECIMAL(15,2), PriceHigh DECIMAL(15,2), VatAmountHigh DECIMAL(15,2), BaseHighCur DECIMAL(15,2),
+    VatHighCur DECIMAL(15,2), VatRate3 DECIMAL(15,2), Base3 DECIMAL(15,2), Vat3 DECIMAL(15,2),
+    BaseCur3 DECIMAL(15,2), VatCur3 DECIMAL(15,2), VatRate4 DECIMAL(15,2), Base4 DECIMAL(15,2), Vat4 DECIMAL(15,2),
+    BaseCur4 DECIMAL(15,2), VatCur4 DECIMAL(15,2), VatRate5 DECIMAL(15,2), Base5 DECIMAL(15,2), Vat5 DECIMAL(15,2),
+    BaseCur5 DECIMAL(15,2), VatCur5 DECIMAL(15,2), VatRate6 DECIMAL(15,2), Base6 DECIMAL(15,2), Vat6 DECIMAL(15,2),
+    BaseCur6 DECIMAL(15,2), VatCur6 DECIMAL(15,2), RowOrder3 INTEGER, RowOrder4 INTEGER, RowOrder5 INTEGER,
+    RowOrder6 INTEGER, InsertAt1 INTEGER, InsertAt2 INTEGER, ForeignCurrency VARCHAR(3), DisplayMode INTEGER,
+    RateFactor DECIMAL(15,4));
+CREATE TABLE InternalDocuments (
+    Income BOOLEAN, Number VARCHAR(100), Name VARCHAR(100), Partner VARCHAR(100), BankAccount VARCHAR(100),
+    StatementPage INTEGER, PageCount INTEGER, Contact VARCHAR(100), Description VARCHAR(100), Address VARCHAR(100),
+    IssueDate DATE, Maturity DATE, VatDate DATE, ValidTo DATE, Note VARCHAR(100), ClosingDate DATE,
+    VarSymbol VARCHAR(100), ConstSym VARCHAR(100), BranchNo VARCHAR(100), CentreCode VARCHAR(100),
+    CurrencyName VARCHAR(100), TermsText VARCHAR(100), Remark VARCHAR(100), GroupCode VARCHAR(100),
+    SubjectName VARCHAR(100), Payee VARCHAR(100), PrePosting VARCHAR(100), VatClass VARCHAR(100),
+    Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), Breakdown INTEGER, ID INTEGER,
+    RegisterID INTEGER, BaseNone DECIMAL(15,2), BaseZeroCur DECIMAL(15,2), RateLow DECIMAL(15,2),
+    PriceLow DECIMAL(15,2), VatAmountLow DECIMAL(15,2), BaseLowCur DECIMAL(15,2), VatLowCur DECIMAL(15,2),
+    RateHigh DECIMAL(15,2), PriceHigh DECIMAL(15,2), VatAmountHigh DECIMAL(15,2), BaseHighCur DECIMAL(15,2),
+    VatHighCur DECIMAL(15,2), VatRate3 DECIMAL(15,2), Base3 DECIMAL(15,2), Vat3 DECIMAL(15,2),
+    BaseCur3 DECIMAL(15,2), VatCur3 DECIMAL(15,2), VatRate4 DECIMAL(15,2), Base4 DECIMAL(15,2), Vat4 DECIMAL(15,2),
+    BaseCur4 DECIMAL(15,2), VatCur4 DECIMAL(15,2), VatRate5 DECIMAL(15,2), Base5 DECIMAL(15,2), Vat5 DECIMAL(15,2),
+    BaseCur5 DECIMAL(15,2), VatCur5 DECIMAL(15,2), VatRate6 DECIMAL(15,2), Base6 DECIMAL(15,2), Vat6 DECIMAL(15,2),
+    BaseCur6 DECIMAL(15,2), VatCur6 DECIMAL(15,2), RowOrder3 INTEGER, RowOrder4 INTEGER, RowOrder5 INTEGER,
+    RowOrder6 INTEGER, InsertAt1 INTEGER, InsertAt2 INTEGER, ForeignCurrency VARCHAR(3), DisplayMode INTEGER,
+    RateFactor DECIMAL(15,4));
+CREATE TABLE CashItems (
+    Name VARCHAR(100), Price DECIMAL(15,4), PriceCur DECIMAL(15,4), PriceType INTEGER, VatRate DECIMAL(15,4), Quantity DECIMAL(15,4),
+    UnitCode VARCHAR(100), PrePosting VARCHAR(100), VatClass VARCHAR(100), Department VARCHAR(100), ModifiedBy VARCHAR(100),
+    ApprovedBy VARCHAR(100), VariableSymbol VARCHAR(100), Position INTEGER, DocumentID INTEGER, RegisterID INTEGER);
+CREATE TABLE CashPostings (
+    Name VARCHAR(100), Sum DECIMAL(15,4), PriceCur DECIMAL(15,4), SumType INTEGER, VatRate DECIMAL(15,4), Debit VARCHAR(20),
+    Credit VARCHAR(20), Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), VarSymbol VARCHAR(100),
+    PostingID INTEGER, RegisterID INTEGER);
+CREATE TABLE CashTaxRecords (
+    Name VARCHAR(100), Sum DECIMAL(15,4), PriceCur DECIMAL(15,4), SumType INTEGER, VatRate DECIMAL(15,4), TaxRecord VARCHAR(50),
+    Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), VarSymbol VARCHAR(100), PostingID INTEGER, RegisterID INTEGER);
+CREATE TABLE BankItems (
+    Name VARCHAR(100), Price DECIMAL(15,4), PriceCur DECIMAL(15,4), PriceType INTEGER, VatRate DECIMAL(15,4), Quantity DECIMAL(15,4),
+    UnitCode VARCHAR(100), PrePosting VARCHAR(100), VatClass VARCHAR(100), Department VARCHAR(100), ModifiedBy VARCHAR(100),
+    ApprovedBy VARCHAR(100), VariableSymbol VARCHAR(100), Position INTEGER, DocumentID INTEGER, RegisterID INTEGER);
+CREATE TABLE BankPostings (
+    Name VARCHAR(100), Sum DECIMAL(15,4), PriceCur DECIMAL(15,4), SumType INTEGER, VatRate DECIMAL(15,4), Debit VARCHAR(20),
+    Credit VARCHAR(20), Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), VarSymbol VARCHAR(100),
+    PostingID INTEGER, RegisterID INTEGER);
+CREATE TABLE BankTaxRecords (
+    Name VARCHAR(100), Sum DECIMAL(15,4), PriceCur DECIMAL(15,4), SumType INTEGER, VatRate DECIMAL(15,4), TaxRecord VARCHAR(50),
+    Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), VarSymbol VARCHAR(100), PostingID INTEGER, RegisterID INTEGER);
+CREATE TABLE InternalItems (
+    Name VARCHAR(100), Price DECIMAL(15,4), PriceCur DECIMAL(15,4), PriceType INTEGER, VatRate DECIMAL(15,4), Quantity DECIMAL(15,4),
+    UnitCode VARCHAR(100), PrePosting VARCHAR(100), VatClass VARCHAR(100), Department VARCHAR(100), ModifiedBy VARCHAR(100),
+    ApprovedBy VARCHAR(100), VariableSymbol VARCHAR(100), Position INTEGER, DocumentID INTEGER, RegisterID INTEGER);
+CREATE TABLE InternalPostings (
+    Name VARCHAR(100), Sum DECIMAL(15,4), PriceCur DECIMAL(15,4), SumType INTEGER, VatRate DECIMAL(15,4), Debit VARCHAR(20),
+    Credit VARCHAR(20), Department VARCHAR(100), ModifiedBy VARCHAR(100), ApprovedBy VARCHAR(100), VarSymbol VARCHAR(100),
+    PostingID INTEGER, RegisterID INTEGER);
