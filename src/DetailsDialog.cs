@@ -65,28 +65,28 @@ sealed class DetailsDialog : Form
 
     void ShowDetails ()
     {
-        textBoxCmdType.Text = GetDetails ().Code;
-        textBoxQueryId.Text = GetDetails ().Title;
-        textBoxPackType.Text = GetDetails ().Subject;
-        textBoxContent.Text = GetDetails ().Status;
-        textBoxMediaId.Text = GetDetails ().Owner;
-        textBoxSend.Text = GetDetails ().Reference;
-        textBoxOriginPerson.Text = GetDetails ().Category;
-        textBoxOriginPackType.Text = GetDetails ().Remarks;
-        textBoxOriginContent.Text = GetDetails ().Description;
-        textBoxOriginSendBank.Text = GetDetails ().Phase;
-        textBoxOriginMediaId.Text = GetDetails ().Stage;
-        textBoxOriginSend.Text = GetDetails ().Room;
-        textBoxBegin1.Text = GetDetails ().Sponsor;
-        textBoxEnd1.Text = GetDetails ().Venue;
-        textBoxBegin2.Text = GetDetails ().Objective;
-        textBoxEnd2.Text = GetDetails ().Outcome;
-        textBoxCrc.Text = GetDetails ().Actions;
-        textBoxCrc.Visible = GetDetails ().IsPublished;
-        checkBoxIncLeftover.Checked = GetDetails ().IsPublished;
-        textBoxDate.Text = GetDetails ().Minutes;
-        textBoxDescription.Text = GetDetails ().Attendees;
-        checkBoxWithFile.Checked = GetDetails ().IsConfirmed;
+        textBoxCmdType.Text = GetDetails ().Code ();
+        textBoxQueryId.Text = GetDetails ().Title ();
+        textBoxPackType.Text = GetDetails ().Subject ();
+        textBoxContent.Text = GetDetails ().Status ();
+        textBoxMediaId.Text = GetDetails ().Owner ();
+        textBoxSend.Text = GetDetails ().Reference ();
+        textBoxOriginPerson.Text = GetDetails ().Category ();
+        textBoxOriginPackType.Text = GetDetails ().Remarks ();
+        textBoxOriginContent.Text = GetDetails ().Description ();
+        textBoxOriginSendBank.Text = GetDetails ().Phase ();
+        textBoxOriginMediaId.Text = GetDetails ().Stage ();
+        textBoxOriginSend.Text = GetDetails ().Room ();
+        textBoxBegin1.Text = GetDetails ().Sponsor ();
+        textBoxEnd1.Text = GetDetails ().Venue ();
+        textBoxBegin2.Text = GetDetails ().Objective ();
+        textBoxEnd2.Text = GetDetails ().Outcome ();
+        textBoxCrc.Text = GetDetails ().Actions ();
+        textBoxCrc.Visible = GetDetails ().IsPublished ();
+        checkBoxIncLeftover.Checked = GetDetails ().IsPublished ();
+        textBoxDate.Text = GetDetails ().Minutes ();
+        textBoxDescription.Text = GetDetails ().Attendees ();
+        checkBoxWithFile.Checked = GetDetails ().IsConfirmed ();
     }
 
     void buttonOk_Click (object sender, EventArgs e)

@@ -8,7 +8,7 @@ using MonS3API;
 // that the command line names.
 internal static class Program
 {
-    private const string Verbs = "\n  document <S3ObjectType> <documentId> <ownerId>";
+    private const string Verbs = "\n  document <S3ObjectType> <documentId> <ownerId>\n  details <code> <quantity>";
 
     [STAThread]
     private static int Main(string[] args)
@@ -60,6 +60,9 @@ internal static class Program
                 case "document":
                     DocumentEditorModel document = new DocumentEditorModel((S3ObjectType)Enum.Parse(typeof(S3ObjectType), args[1]), agenda, int.Parse(args[2]), 0, int.Parse(args[3]));
                     return Result(document.ShowEditor(null), document.GetMessage());
+                case "details":
+                    AgendaDetails details = new AgendaDetails(agenda, args[1], 0, int.Parse(args[2]));
+                    return Result(details.ShowDetails(null), details.Message());
             }
         }
         catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException)

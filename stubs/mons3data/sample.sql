@@ -65,3 +65,6 @@ INSERT INTO agenda.InternalDocuments (ID, RegisterID, Number, Name, PageCount, I
     VALUES (9, 0, 'ID2026009', 'Year-end accrual', 2, '2026-03-31', '2026-03-31', '2026-03-31', 0, 1500);
 INSERT INTO agenda.InternalItems (DocumentID, RegisterID, Position, Name, Price, PriceType, VatRate, Quantity, PrePosting)
     VALUES (9, 0, 1, 'Accrued rent', 1500, 0, 0, 1, 'ID');
+-- Agenda details A-100 with SEQNO 1 (details A-100 1).
+INSERT INTO agenda.Agenda VALUES ('A-100', 1, 'Spring catalogue', 'Catalogue 2026', '表紙作成', 'Novak', 'Approved', 'Print', 'Full colour', 'Room 2',
+    'Layout', 'Proof', '2026-02-01', '2026-02-28', '2026-02-20', '2026-02-27', '2026-02-10', 1, 'No errors', 'Novak, Dvorak', 0);

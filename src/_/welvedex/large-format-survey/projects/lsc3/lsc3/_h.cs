@@ -422,10 +422,10 @@ sealed class AgendaDetails
         MonS3API.MonS3APIDataAgenda aDat = this.Agenda();
 
         // 抽出条件文を生成する
-        aQL = "SELECT * FROM Agenda WHERE Agenda.AGENDAID = ? AND Agenda.SEQNO = ?";
-        aWC[0] = string.Format("'{0}'", Code());
-        aWC[1] = string.Format("{0}", Quantity());
-        aAR = QueryHelper.SelectFirst(aDat, aQL, QueryHelper.WC.AddArray(aWC), null, null, 0, -1);
+        aQL = "Agenda";
+        aWC[0] = string.Format("AGENDAID = '{0}'", Code());
+        aWC[1] = string.Format("AND SEQNO = {0}", Quantity());
+        aAR = QueryHelper.SelectFirst(aDat, aQL, QueryHelper.WhereBuilder.Build(aWC), null, null, 0, -1);
 
         // 取得値がある場合
         if (aAR != null)
@@ -463,9 +463,9 @@ sealed class AgendaDetails
                 MonS3API.MonS3APIDataAgenda aDatAg = this.Agenda();
 
                 // 抽出条件文を生成する
-                aQL = "SELECT * FROM Agenda WHERE Agenda.SEQNO = ?";
-                string[] lstWC = new string[1] { string.Format("{0}", iSEQNO) };
-                aAG = QueryHelper.SelectFirst(aDatAg, aQL, QueryHelper.WC.AddArray(lstWC), null, null, 0, -1);
+                aQL = "Agenda";
+                string[] lstWC = new string[1] { string.Format("SEQNO = {0}", iSEQNO) };
+                aAG = QueryHelper.SelectFirst(aDatAg, aQL, QueryHelper.WhereBuilder.Build(lstWC), null, null, 0, -1);
 
                 if (aAG != null)
                 {
@@ -479,11 +479,11 @@ sealed class AgendaDetails
             }
 
             // 日付情報を書式化する
-            this.Sponsor(DateConverter.ObtainDataToString(aAR.GetColByName("DTS").AsDate));
-            this.Venue(DateConverter.ObtainDataToString(aAR.GetColByName("DTE").AsDate));
-            this.Objective(DateConverter.ObtainDataToString(aAR.GetColByName("LAST_DATE").AsDate));
-            this.Outcome(DateConverter.ObtainDataToString(aAR.GetColByName("JISSI_DATE").AsDate));
-            this.Actions(DateConverter.ObtainDataToString(aAR.GetColByName("SAGYOID").AsDate));
+            this.Sponsor(DateConverter.Format(aAR.GetColByName("DTS").AsDate));
+            this.Venue(DateConverter.Format(aAR.GetColByName("DTE").AsDate));
+            this.Objective(DateConverter.Format(aAR.GetColByName("LAST_DATE").AsDate));
+            this.Outcome(DateConverter.Format(aAR.GetColByName("JISSI_DATE").AsDate));
+            this.Actions(DateConverter.Format(aAR.GetColByName("SAGYOID").AsDate));
 
             this.IsPublished(aAR.GetColByName("JISSITAL").AsBool);
             this.Minutes(aAR.GetColByName("ERRMSG").AsString);
