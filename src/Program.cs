@@ -8,7 +8,7 @@ using MonS3API;
 // that the command line names.
 internal static class Program
 {
-    private const string Verbs = "\n  document <S3ObjectType> <documentId> <ownerId>\n  details <code> <quantity>";
+    private const string Verbs = "\n  document <S3ObjectType> <documentId> <ownerId>\n  details <code> <quantity>\n  record <number>";
 
     [STAThread]
     private static int Main(string[] args)
@@ -63,6 +63,9 @@ internal static class Program
                 case "details":
                     AgendaDetails details = new AgendaDetails(agenda, args[1], 0, int.Parse(args[2]));
                     return Result(details.ShowDetails(null), details.Message());
+                case "record":
+                    AgendaRecord record = new AgendaRecord(agenda, int.Parse(args[1]), 0, 0);
+                    return Result(record.EditInDialog(null), record.Note());
             }
         }
         catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException)

@@ -636,7 +636,7 @@ internal sealed class AgendaRecord
         string tableName = TextLookup.Lookup(-465336367);
         string[] conditions = new string[1];
         conditions[0] = string.Format(TextLookup.Lookup(-465328266), record.Number());
-        MonS3APIDataSelectResult result = QueryHelper.SelectFirst(agenda, tableName, QueryHelper.an.qt(conditions), null, null, 0, -1);
+        MonS3APIDataSelectResult result = QueryHelper.SelectFirst(agenda, tableName, QueryHelper.WhereBuilder.Build(conditions), null, null, 0, -1);
         if (result == null)
         {
             record.AppendNote(string.Format(TextLookup.Lookup(-465338055), record.Number().ToString()));

@@ -68,3 +68,8 @@ INSERT INTO agenda.InternalItems (DocumentID, RegisterID, Position, Name, Price,
 -- Agenda details A-100 with SEQNO 1 (details A-100 1).
 INSERT INTO agenda.Agenda VALUES ('A-100', 1, 'Spring catalogue', 'Catalogue 2026', '表紙作成', 'Novak', 'Approved', 'Print', 'Full colour', 'Room 2',
     'Layout', 'Proof', '2026-02-01', '2026-02-28', '2026-02-20', '2026-02-27', '2026-02-10', 1, 'No errors', 'Novak, Dvorak', 0);
+-- Agenda record 1 (record 1).
+INSERT INTO agenda.Records VALUES (1, 'Key account', 'Wholesale', 'Annual contract', 'Bohemia', 'Prague', 'Retail', 'C-2026-01',
+    'Framework agreement', 'Yearly supply of parts', 'Parts and service', 'Dlouha 12', 'Praha', '11000', 'Czech Republic', '+420 222 111 000',
+    'info@alfa.example', 'www.alfa.example', 'Petr Novak', 'Jana Novakova', 'Sales', 'Team A', 'Operator 1', 'Morning', 'R-5', 'Depot',
+    'Van 2', 'Karel', 'T-1', 'Delivery', 'Parts', 'B-77', 'SN-1001', '1.0', 'a', 'Renew in December', 'Active', 'High', 'A', '2026', 'E-shop', 'Open');
