@@ -8,7 +8,7 @@ using MonS3API;
 // that the command line names.
 internal static class Program
 {
-    private const string Verbs = "\n  document <S3ObjectType> <documentId> <ownerId>\n  details <code> <quantity>\n  record <number>";
+    private const string Verbs = "\n  document <S3ObjectType> <documentId> <ownerId>\n  details <code> <quantity>\n  record <number>\n  costcentre <Stredisko|Cinnost> <userCode> <settingsNo>";
 
     [STAThread]
     private static int Main(string[] args)
@@ -66,6 +66,9 @@ internal static class Program
                 case "record":
                     AgendaRecord record = new AgendaRecord(agenda, int.Parse(args[1]), 0, 0);
                     return Result(record.EditInDialog(null), record.Note());
+                case "costcentre":
+                    CostCenterPicker picker = new CostCenterPicker((S3ObjectType)Enum.Parse(typeof(S3ObjectType), args[1]), agenda, args[2], 0, int.Parse(args[3]));
+                    return Result(picker.ShowEditor(null), picker.BaseTitle());
             }
         }
         catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException)

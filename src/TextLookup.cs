@@ -618,6 +618,13 @@ internal static class TextLookup
         { -465337719, "Period" },
         { -465337618, "Status" },
         { -465337605, "Grade" },
+        // ckYear.cs
+        { -465334327, "panel1" },
+        { -465334309, "oIDE" },
+        { -465335015, "oNAM" },
+        { -465334485, "User" },
+        { -465334940, "Pointer" },
+        { -465334491, "DetailForm" },
     };
 
     public static string Lookup(int id)

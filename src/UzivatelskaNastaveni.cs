@@ -178,7 +178,7 @@ internal sealed class CostCenterPicker
 
         pRetVal = QueryHelper.SelectFirst(this.Agenda(),
                                           tabulkaPopis,
-                                          QueryHelper.WhereBuilder.FromStrings(pArray),
+                                          QueryHelper.WhereBuilder.Build(pArray),
                                           null,
                                           null,
                                           0,

@@ -41,8 +41,14 @@ internal static class Dialogs
             return;
         }
         Handled.Add(top);
-        Expected.Dequeue()(top);
-        top.Close();
+        try
+        {
+            Expected.Dequeue()(top);
+        }
+        finally
+        {
+            top.Close();
+        }
     }
 
     public static T Find<T>(Form form, string name) where T : Control
