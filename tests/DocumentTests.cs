@@ -24,12 +24,6 @@ public class DocumentTests
         "INSERT INTO ReceivedInvoiceItems (ID, RegisterID, Position, Name, StockCode, Price, PriceCur, PriceType, VatRate, Quantity, Linked) VALUES " +
         "(8, 3, 1, 'Service', 'X', 2000, 82.64, 0, 21, 1, 1);";
 
-    private static DocumentEditorModel Load(TestAgenda t, S3ObjectType type, int id)
-    {
-        DocumentEditorModel model = new DocumentEditorModel(type, t.Agenda, id, 0, 3);
-        Assert.True(model.TryLoadDocument(), model.GetMessage());
-        return model;
-    }
 
     private static ToolStripItem Button(Form form, string name)
     {
@@ -82,7 +76,7 @@ public class DocumentTests
     {
         using (TestAgenda t = new TestAgenda(ReceivedInvoice))
         {
-            DocumentEditorModel model = Load(t, S3ObjectType.PrijataFaktura, 8);
+            DocumentEditorModel model = t.Document(S3ObjectType.PrijataFaktura, 8);
             Assert.Equal(100m, model.GetTotalAmount());
             Assert.Equal("EUR", model.GetSelectedPath());
             Assert.Equal(82.64m, model.GetDataSet().Tables["Items"].Rows[0]["Price"]);
@@ -114,7 +108,7 @@ public class DocumentTests
             "INSERT INTO OrderItems (ID, RegisterID, Position, Name, Code, Price, PriceMode, Unit, ItemNote, StoreID) VALUES " +
             "(40, 3, 1, 'Ordered item', 'C1', 10, 4, 'kg', 'n', 2), (41, 3, 1, 'Issued order item', 'C2', 20, 0, 'm', '', 0);"))
         {
-            DocumentEditorModel model = Load(t, S3ObjectType.VystavenaFaktura, 7);
+            DocumentEditorModel model = t.Document(S3ObjectType.VystavenaFaktura, 7);
             Assert.True(model.GetIsNewRecord());
             Assert.Equal("From order", model.GetStatusText());
             Assert.Equal(new DateTime(2026, 4, 1).ToShortDateString(), model.GetPaidDate());
@@ -134,7 +128,7 @@ public class DocumentTests
             Assert.True(model.ShowEditor(null));
             Assert.Equal(0, Dialogs.Pending());
 
-            model = Load(t, S3ObjectType.PrijataFaktura, 7);
+            model = t.Document(S3ObjectType.PrijataFaktura, 7);
             Assert.Equal("Pro forma", model.GetStatusText());
             Assert.Equal("Issued order item", model.GetDataSet().Tables["Items"].Rows[0]["Name"]);
         }

@@ -22,12 +22,6 @@ public class OrderAndFinancialDocumentTests
         "INSERT INTO InternalItems (DocumentID, RegisterID, Position, Name, Price, Quantity) VALUES (70, 3, 1, 'Accrual', 99, 1);" +
         "INSERT INTO InternalPostings (PostingID, RegisterID, Name, Sum) VALUES (71, 4, 'Posting of a double-entry agenda', 1);";
 
-    private static DocumentEditorModel Load(TestAgenda t, S3ObjectType type, int id, int owner = 3)
-    {
-        DocumentEditorModel model = new DocumentEditorModel(type, t.Agenda, id, 0, owner);
-        Assert.True(model.TryLoadDocument(), model.GetMessage());
-        return model;
-    }
 
     private static string Item(DocumentEditorModel model, int row, string column)
     {
@@ -39,7 +33,7 @@ public class OrderAndFinancialDocumentTests
     {
         using (TestAgenda t = new TestAgenda(Documents))
         {
-            DocumentEditorModel model = Load(t, S3ObjectType.PrijataObjednavka, 30);
+            DocumentEditorModel model = t.Document(S3ObjectType.PrijataObjednavka, 30);
             Assert.Equal(2, model.GetDataSet().Tables["Items"].Rows.Count);
             Assert.Equal(new[] { "Table", "TB", "2", "0", "Chairs", "8", "5", "1", "4", "pcs", "blue", "3" },
                 new[] { Item(model, 0, "Name"), Item(model, 0, "Code"), Item(model, 0, "Price"), Item(model, 0, "PriceType"), Item(model, 1, "Name"), Item(model, 1, "Price"),
@@ -69,9 +63,9 @@ public class OrderAndFinancialDocumentTests
             Assert.True(model.ShowEditor(null));
             Assert.Equal(0, Dialogs.Pending());
 
-            model = Load(t, S3ObjectType.VystavenaNabidka, 31);
+            model = t.Document(S3ObjectType.VystavenaNabidka, 31);
             Assert.Equal(new[] { "Offer item", "70" }, new[] { Item(model, 0, "Name"), Item(model, 0, "Price") });
-            model = Load(t, S3ObjectType.VystavenaPoptavka, 31);
+            model = t.Document(S3ObjectType.VystavenaPoptavka, 31);
             using (DocumentForm form = new DocumentForm())
             {
                 form.SetDocument(model);
@@ -88,7 +82,7 @@ public class OrderAndFinancialDocumentTests
     {
         using (TestAgenda t = new TestAgenda(Documents))
         {
-            DocumentEditorModel model = Load(t, S3ObjectType.PokladniDoklad, 50);
+            DocumentEditorModel model = t.Document(S3ObjectType.PokladniDoklad, 50);
             Assert.True(model.GetIsFixedDate());
             Assert.Equal(new[] { "Stamps", "10", "PP" }, new[] { Item(model, 0, "Name"), Item(model, 0, "Price"), Item(model, 0, "Account") });
             using (DocumentForm form = new DocumentForm())
@@ -106,7 +100,7 @@ public class OrderAndFinancialDocumentTests
                 Assert.False(strip.Items["printButton"].Visible || strip.Items["textButton"].Visible);
             }
 
-            model = Load(t, S3ObjectType.PokladniDoklad, 51);
+            model = t.Document(S3ObjectType.PokladniDoklad, 51);
             Assert.False(model.GetIsFixedDate());
             Assert.Equal(0, model.GetDataSet().Tables["Items"].Rows.Count);
             using (DocumentForm form = new DocumentForm())
@@ -125,7 +119,7 @@ public class OrderAndFinancialDocumentTests
     {
         using (TestAgenda t = new TestAgenda(Documents))
         {
-            DocumentEditorModel model = Load(t, S3ObjectType.BankovniDoklad, 60);
+            DocumentEditorModel model = t.Document(S3ObjectType.BankovniDoklad, 60);
             Assert.Equal(new object[] { "1234", 7, "Bank fee" }, new object[] { model.GetBankAccount(), model.GetPageNumber(), model.GetSubjectName() });
             Assert.Equal(new[] { "Fee", "25", "568/221", "V60" }, new[] { Item(model, 0, "Name"), Item(model, 0, "Price"), Item(model, 0, "Account"), Item(model, 0, "VariableSymbol") });
             using (DocumentForm form = new DocumentForm())
@@ -135,13 +129,13 @@ public class OrderAndFinancialDocumentTests
                 Assert.Equal(new[] { "Bank document - LCS3View", "1234/0800", "7" }, new[] { form.Text, Dialogs.Text(form, "addressTextBox"), Dialogs.Text(form, "extraTextBox") });
             }
 
-            model = Load(t, S3ObjectType.BankovniDoklad, 60, 4);
+            model = t.Document(S3ObjectType.BankovniDoklad, 60, 4);
             Assert.False(model.GetSession().GetIsActive());
             Assert.Equal(new[] { "Fee record", "Expense" }, new[] { Item(model, 0, "Name"), Item(model, 0, "Account") });
 
-            model = Load(t, S3ObjectType.InterniDoklad, 70);
+            model = t.Document(S3ObjectType.InterniDoklad, 70);
             Assert.Equal(new object[] { 3, new DateTime(2026, 8, 31).ToShortDateString(), "Accrual" }, new object[] { model.GetPageCount(), model.GetValidUntil(), Item(model, 0, "Name") });
-            model = Load(t, S3ObjectType.InterniDoklad, 71, 4);
+            model = t.Document(S3ObjectType.InterniDoklad, 71, 4);
             Assert.Equal(0, model.GetDataSet().Tables["Items"].Rows.Count);
         }
     }

@@ -20,12 +20,6 @@ public class OtherAndStockDocumentTests
         "('PR', 60, 3, 3, 'Set component', 'CMP', 1, 0, 0, 1, '', '', '', 1, 0, 6), ('VY', 60, 3, 1, 'Other kind', '', 1, 0, 0, 1, '', '', '', 0, 0, 7);" +
         "INSERT INTO LinkedAmounts VALUES ('PR', 60, 3, 0, 5, 130);";
 
-    private static DocumentEditorModel Load(TestAgenda t, S3ObjectType type, int id)
-    {
-        DocumentEditorModel model = new DocumentEditorModel(type, t.Agenda, id, 0, 3);
-        Assert.True(model.TryLoadDocument(), model.GetMessage());
-        return model;
-    }
 
     private static object[] Column(DocumentEditorModel model, string column)
     {
@@ -43,7 +37,7 @@ public class OtherAndStockDocumentTests
     {
         using (TestAgenda t = new TestAgenda(Documents))
         {
-            DocumentEditorModel model = Load(t, S3ObjectType.OstatniPohledavka, 1);
+            DocumentEditorModel model = t.Document(S3ObjectType.OstatniPohledavka, 1);
             Assert.Equal(new object[] { "OP-1", "Delta", "Rent", "DEL", "111", 363m }, new object[] { model.GetDocumentNumber(), model.GetCounterpartyName(), model.GetReference(), model.GetPartnerCode(), model.GetVariableSymbol(), model.GetTotalAmount() });
             Assert.Equal(new object[] { "Rent", "Service fee" }, Column(model, "Name"));
             Assert.Equal(new object[] { 1, 2 }, Column(model, "Position"));
@@ -52,7 +46,7 @@ public class OtherAndStockDocumentTests
             Assert.Equal(new[] { 0m, 12m, 21m }, model.GetOptions().GetRows().ConvertAll(r => r.Principal));
             Assert.Equal(new[] { 9m, 100m, 200m }, model.GetOptions().GetRows().ConvertAll(r => r.Interest));
 
-            model = Load(t, S3ObjectType.OstatniPohledavka, 2);
+            model = t.Document(S3ObjectType.OstatniPohledavka, 2);
             DataRow posting = model.GetDataSet().Tables["Items"].Rows[0];
             Assert.Equal(new object[] { "Posting", 55m, 3, 1m, "311/602", "", "D2", "222", 0 },
                 new[] { posting["Name"], posting["Price"], posting["PriceType"], posting["Quantity"], posting["Account"], posting["Owner"], posting["CreatedBy"], posting["VariableSymbol"], posting["Position"] });
@@ -64,7 +58,7 @@ public class OtherAndStockDocumentTests
     {
         using (TestAgenda t = new TestAgenda(Documents))
         {
-            DocumentEditorModel model = Load(t, S3ObjectType.OstatniZavazek, 4);
+            DocumentEditorModel model = t.Document(S3ObjectType.OstatniZavazek, 4);
             Assert.Equal(new object[] { "Liability item" }, Column(model, "Name"));
             using (DocumentForm form = new DocumentForm())
             {
@@ -87,7 +81,7 @@ public class OtherAndStockDocumentTests
     {
         using (TestAgenda t = new TestAgenda(Documents))
         {
-            DocumentEditorModel model = Load(t, S3ObjectType.Prijemka, 6);
+            DocumentEditorModel model = t.Document(S3ObjectType.Prijemka, 6);
             Assert.Equal(new object[] { "PR-6", "Iota", "VS6", "Main", "PR", 60 }, new object[] { model.GetDocumentNumber(), model.GetCounterpartyName(), model.GetVariableSymbol(), model.GetReportTitle(), model.GetOriginalNumber(), model.GetDefaultId() });
             Assert.Equal(new object[] { "Nails", "Boards" }, Column(model, "Name"));
             Assert.Equal(new object[] { 12m, 21m }, Column(model, "VatRate"));
@@ -109,7 +103,7 @@ public class OtherAndStockDocumentTests
                 Assert.False(Dialogs.Find<ToolStrip>(form, "mainToolStrip").Items["printButton"].Visible);
             }
 
-            model = Load(t, S3ObjectType.PrijatyDodList, 6);
+            model = t.Document(S3ObjectType.PrijatyDodList, 6);
             using (DocumentForm form = new DocumentForm())
             {
                 form.SetDocument(model);
@@ -125,13 +119,13 @@ public class OtherAndStockDocumentTests
     {
         using (TestAgenda t = new TestAgenda(Documents))
         {
-            DocumentEditorModel model = Load(t, S3ObjectType.Prijemka, 6);
+            DocumentEditorModel model = t.Document(S3ObjectType.Prijemka, 6);
             DocumentRowModel row = new DocumentRowModel(model, model.GetDataSet().Tables["Items"].Rows[1]);
             Dialogs.Expect(detail => Assert.Equal("130.0000", Dialogs.Text(detail, "totalAmountTextBox")));
             Assert.True(row.ShowEditor());
             Assert.Equal(new[] { 100m, 130m, 30m }, new[] { row.GetBaseAmount(), row.GetTotalAmount(), row.GetRemainingAmount() });
 
-            row = new DocumentRowModel(Load(t, S3ObjectType.Vydejka, 6), model.GetDataSet().Tables["Items"].Rows[1]);
+            row = new DocumentRowModel(t.Document(S3ObjectType.Vydejka, 6), model.GetDataSet().Tables["Items"].Rows[1]);
             Dialogs.Expect(detail => Assert.False(Dialogs.Find<Control>(detail, "selectionGroupBox").Visible));
             Assert.True(row.ShowEditor());
             Assert.Equal(0, Dialogs.Pending());

@@ -14,19 +14,13 @@ public class RowDetailTests
         "(2, 3, 1, 'With VAT', 121, 1, 21, 1, 1, 7), (2, 3, 2, 'Only VAT', 50, 2, 21, 1, 1, 8), (2, 3, 3, 'Not linked', 80, 0, 21, 1, 0, 7);" +
         "INSERT INTO LinkedAmounts VALUES ('FP', 2, 3, 0, 7, 150), ('FP', 2, 3, 1, 7, 999), ('FP', 2, 4, 0, 7, 888), ('FP', 3, 3, 0, 7, 777), ('XX', 2, 3, 0, 7, 666);";
 
-    private static DocumentEditorModel Load(TestAgenda t, S3ObjectType type, int id)
-    {
-        DocumentEditorModel model = new DocumentEditorModel(type, t.Agenda, id, 0, 3);
-        Assert.True(model.TryLoadDocument(), model.GetMessage());
-        return model;
-    }
 
     [Fact]
     public void TheRowButtonOpensTheDetailOfTheCurrentRow()
     {
         using (TestAgenda t = new TestAgenda(Invoices))
         {
-            DocumentEditorModel model = Load(t, S3ObjectType.VystavenaFaktura, 1);
+            DocumentEditorModel model = t.Document(S3ObjectType.VystavenaFaktura, 1);
             Dialogs.Expect(form => Dialogs.Find<ToolStrip>(form, "itemsToolStrip").Items["rowDetailButton"].PerformClick(), detail =>
             {
                 Assert.Equal("Item row", detail.Text);
@@ -50,7 +44,7 @@ public class RowDetailTests
     {
         using (TestAgenda t = new TestAgenda(Invoices))
         {
-            DocumentEditorModel model = Load(t, S3ObjectType.PrijataFaktura, 2);
+            DocumentEditorModel model = t.Document(S3ObjectType.PrijataFaktura, 2);
             DataTable items = model.GetDataSet().Tables["Items"];
             DocumentRowModel row = new DocumentRowModel(model, items.Rows[0]);
             Dialogs.Expect(detail =>

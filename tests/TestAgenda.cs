@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using landeria;
 using MonS3API;
 using Xunit;
 
@@ -29,6 +30,14 @@ internal sealed class TestAgenda : IDisposable
         Assert.True(Program.Login("secret"));
         Agenda = Main.GetAgendaInstance();
         Agenda.OpenAgenda("T01");
+    }
+
+    // A document of the agenda loaded as the document window loads it (owner 3 unless named).
+    public DocumentEditorModel Document(S3ObjectType type, int id, int owner = 3)
+    {
+        DocumentEditorModel model = new DocumentEditorModel(type, Agenda, id, 0, owner);
+        Assert.True(model.TryLoadDocument(), model.GetMessage());
+        return model;
     }
 
     public void Sql(string database, string sql)
