@@ -53,26 +53,38 @@ internal static class Program
 
     private static int RunViewer(MonS3APIDataAgenda agenda, string[] args)
     {
-        try
+        int first, second;
+        S3ObjectType type;
+        switch (args.Length > 0 ? args[0] : string.Empty)
         {
-            switch (args.Length > 0 ? args[0] : string.Empty)
-            {
-                case "document":
-                    DocumentEditorModel document = new DocumentEditorModel((S3ObjectType)Enum.Parse(typeof(S3ObjectType), args[1]), agenda, int.Parse(args[2]), 0, int.Parse(args[3]));
+            case "document":
+                if (args.Length == 4 && Enum.TryParse(args[1], out type) && int.TryParse(args[2], out first) && int.TryParse(args[3], out second))
+                {
+                    DocumentEditorModel document = new DocumentEditorModel(type, agenda, first, 0, second);
                     return Result(document.ShowEditor(null), document.GetMessage());
-                case "details":
-                    AgendaDetails details = new AgendaDetails(agenda, args[1], 0, int.Parse(args[2]));
+                }
+                break;
+            case "details":
+                if (args.Length == 3 && int.TryParse(args[2], out second))
+                {
+                    AgendaDetails details = new AgendaDetails(agenda, args[1], 0, second);
                     return Result(details.ShowDetails(null), details.Message());
-                case "record":
-                    AgendaRecord record = new AgendaRecord(agenda, int.Parse(args[1]), 0, 0);
+                }
+                break;
+            case "record":
+                if (args.Length == 2 && int.TryParse(args[1], out first))
+                {
+                    AgendaRecord record = new AgendaRecord(agenda, first, 0, 0);
                     return Result(record.EditInDialog(null), record.Note());
-                case "costcentre":
-                    CostCenterPicker picker = new CostCenterPicker((S3ObjectType)Enum.Parse(typeof(S3ObjectType), args[1]), agenda, args[2], 0, int.Parse(args[3]));
+                }
+                break;
+            case "costcentre":
+                if (args.Length == 4 && Enum.TryParse(args[1], out type) && int.TryParse(args[3], out second))
+                {
+                    CostCenterPicker picker = new CostCenterPicker(type, agenda, args[2], 0, second);
                     return Result(picker.ShowEditor(null), picker.BaseTitle());
-            }
-        }
-        catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException)
-        {
+                }
+                break;
         }
         MessageBox.Show("Name the viewer to run:" + Verbs, "LCS3View");
         return 2;
