@@ -51,6 +51,15 @@ internal static class Dialogs
         }
     }
 
+    // The document window shown without its modal loop, for its values to be read.
+    public static DocumentForm Show(DocumentEditorModel model)
+    {
+        DocumentForm form = new DocumentForm();
+        form.SetDocument(model);
+        form.Show();
+        return form;
+    }
+
     public static T Find<T>(Form form, string name) where T : Control
     {
         return (T)form.Controls.Find(name, true)[0];

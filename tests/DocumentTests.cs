@@ -81,10 +81,8 @@ public class DocumentTests
             Assert.Equal("EUR", model.GetSelectedPath());
             Assert.Equal(82.64m, model.GetDataSet().Tables["Items"].Rows[0]["Price"]);
             Assert.True((bool)model.GetDataSet().Tables["Items"].Rows[0]["Linked"]);
-            using (DocumentForm form = new DocumentForm())
+            using (DocumentForm form = Dialogs.Show(model))
             {
-                form.SetDocument(model);
-                form.Show();
                 Assert.Equal("Received invoice - LCS3View", form.Text);
                 Assert.Equal("778", Dialogs.Text(form, "symbolTextBox"));
                 Assert.Equal("Berlin", Dialogs.Text(form, "addressTextBox"));

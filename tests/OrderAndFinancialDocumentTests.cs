@@ -66,10 +66,8 @@ public class OrderAndFinancialDocumentTests
             model = t.Document(S3ObjectType.VystavenaNabidka, 31);
             Assert.Equal(new[] { "Offer item", "70" }, new[] { Item(model, 0, "Name"), Item(model, 0, "Price") });
             model = t.Document(S3ObjectType.VystavenaPoptavka, 31);
-            using (DocumentForm form = new DocumentForm())
+            using (DocumentForm form = Dialogs.Show(model))
             {
-                form.SetDocument(model);
-                form.Show();
                 Assert.Equal("Issued inquiry - LCS3View", form.Text);
                 Assert.True(Dialogs.Find<ToolStrip>(form, "mainToolStrip").Items["printButton"].Visible);
                 Assert.False(Dialogs.Find<Control>(form, "partyTextBox").Visible);
@@ -85,10 +83,8 @@ public class OrderAndFinancialDocumentTests
             DocumentEditorModel model = t.Document(S3ObjectType.PokladniDoklad, 50);
             Assert.True(model.GetIsFixedDate());
             Assert.Equal(new[] { "Stamps", "10", "PP" }, new[] { Item(model, 0, "Name"), Item(model, 0, "Price"), Item(model, 0, "Account") });
-            using (DocumentForm form = new DocumentForm())
+            using (DocumentForm form = Dialogs.Show(model))
             {
-                form.SetDocument(model);
-                form.Show();
                 Assert.Equal("Cash document with fixed date - LCS3View", form.Text);
                 Assert.Equal(new[] { "PD-50", "Mu", "MU", "Closed", "note 50", "5050", "Paid to", "Cashier", "12 %" },
                     Array.ConvertAll(new[] { "numberTextBox", "dateTextBox", "dueTextBox", "receiptLabel", "noteTextBox", "symbolTextBox", "subjectLabel", "subjectTextBox", "rate1Label" }, n => Dialogs.Text(form, n)));
@@ -103,10 +99,8 @@ public class OrderAndFinancialDocumentTests
             model = t.Document(S3ObjectType.PokladniDoklad, 51);
             Assert.False(model.GetIsFixedDate());
             Assert.Equal(0, model.GetDataSet().Tables["Items"].Rows.Count);
-            using (DocumentForm form = new DocumentForm())
+            using (DocumentForm form = Dialogs.Show(model))
             {
-                form.SetDocument(model);
-                form.Show();
                 Assert.Equal("Cash document - LCS3View", form.Text);
                 Assert.Equal(new[] { "Ignored", new DateTime(2026, 7, 31).ToShortDateString() }, new[] { Dialogs.Text(form, "partyTextBox"), Dialogs.Text(form, "validTextBox") });
                 Assert.False(Dialogs.Find<Control>(form, "itemsPanel").Visible);
@@ -122,10 +116,8 @@ public class OrderAndFinancialDocumentTests
             DocumentEditorModel model = t.Document(S3ObjectType.BankovniDoklad, 60);
             Assert.Equal(new object[] { "1234", 7, "Bank fee" }, new object[] { model.GetBankAccount(), model.GetPageNumber(), model.GetSubjectName() });
             Assert.Equal(new[] { "Fee", "25", "568/221", "V60" }, new[] { Item(model, 0, "Name"), Item(model, 0, "Price"), Item(model, 0, "Account"), Item(model, 0, "VariableSymbol") });
-            using (DocumentForm form = new DocumentForm())
+            using (DocumentForm form = Dialogs.Show(model))
             {
-                form.SetDocument(model);
-                form.Show();
                 Assert.Equal(new[] { "Bank document - LCS3View", "1234/0800", "7" }, new[] { form.Text, Dialogs.Text(form, "addressTextBox"), Dialogs.Text(form, "extraTextBox") });
             }
 

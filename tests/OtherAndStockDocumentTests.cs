@@ -60,10 +60,8 @@ public class OtherAndStockDocumentTests
         {
             DocumentEditorModel model = t.Document(S3ObjectType.OstatniZavazek, 4);
             Assert.Equal(new object[] { "Liability item" }, Column(model, "Name"));
-            using (DocumentForm form = new DocumentForm())
+            using (DocumentForm form = Dialogs.Show(model))
             {
-                form.SetDocument(model);
-                form.Show();
                 Assert.Equal("Other liability - LCS3View", form.Text);
                 Assert.Equal(new[] { "OZ-4", "Theta", "TH", "Brno", "444" }, System.Array.ConvertAll(new[] { "numberTextBox", "dateTextBox", "dueTextBox", "addressTextBox", "symbolTextBox" }, n => Dialogs.Text(form, n)));
                 Assert.Equal(new[] { "Partner code", "Address", "Issued", "Posted", "Payment" }, System.Array.ConvertAll(new[] { "dueLabel", "addressLabel", "issueLabel", "postedCheckBox", "mainTabPage" }, n => Dialogs.Text(form, n)));
@@ -90,10 +88,8 @@ public class OtherAndStockDocumentTests
             Assert.Equal(new[] { 0, 3, 1, 2 }, model.GetOptions().GetRows().ConvertAll(r => r.Term));
             Assert.Equal(27m, model.GetOptions().GetMqTotal());
 
-            using (DocumentForm form = new DocumentForm())
+            using (DocumentForm form = Dialogs.Show(model))
             {
-                form.SetDocument(model);
-                form.Show();
                 Assert.Equal("Receipt slip - LCS3View", form.Text);
                 Assert.Equal(new[] { "Store", "Main", "Shipped", "Variable symbol", "VS6" }, System.Array.ConvertAll(new[] { "partyLabel", "partyTextBox", "shipLabel", "symbolLabel", "symbolTextBox" }, n => Dialogs.Text(form, n)));
                 foreach (string hidden in new[] { "addressTextBox", "issueTextBox", "statusTextBox", "postedCheckBox", "accountTextBox", "amountLabel" })
@@ -104,10 +100,8 @@ public class OtherAndStockDocumentTests
             }
 
             model = t.Document(S3ObjectType.PrijatyDodList, 6);
-            using (DocumentForm form = new DocumentForm())
+            using (DocumentForm form = Dialogs.Show(model))
             {
-                form.SetDocument(model);
-                form.Show();
                 Assert.Equal("Received delivery note - LCS3View", form.Text);
                 Assert.True(Dialogs.Find<ToolStrip>(form, "mainToolStrip").Items["printButton"].Visible);
             }
