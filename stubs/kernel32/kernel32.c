@@ -1,9 +1,8 @@
 /* Stand-in for the part of the Windows kernel32 API that LCS3View calls, built as libkernel32.so
  * for Mono on Linux: LoadLibraryA, GetProcAddress and FreeLibrary over dlopen, dlsym and dlclose
- * (MonS3APIDataMain loads Money S3's data library with them), and GetPrivateProfileStringA/W and
+ * (MonS3APIDataMain loads Money S3's data library with them), and GetPrivateProfileStringA and
  * WritePrivateProfileStringA reading and writing real INI files (IniFile, MonS3APIDataMain.FindDLL). */
 #include <dlfcn.h>
-#include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -94,43 +93,6 @@ int GetPrivateProfileStringA(const char *section, const char *key, const char *d
     memcpy(buffer, value, n);
     buffer[n] = 0;
     free(value);
-    return n;
-}
-
-static char *from_utf16(const uint16_t *s)
-{
-    if (!s) return NULL;
-    size_t n = 0;
-    while (s[n]) n++;
-    char *out = malloc(n * 3 + 1), *p = out;
-    for (size_t i = 0; i < n; i++) {
-        uint32_t c = s[i];
-        if (c >= 0xD800 && c < 0xDC00 && i + 1 < n) c = 0x10000 + ((c - 0xD800) << 10) + (s[++i] - 0xDC00);
-        if (c < 0x80) *p++ = c;
-        else if (c < 0x800) { *p++ = 0xC0 | c >> 6; *p++ = 0x80 | (c & 0x3F); }
-        else if (c < 0x10000) { *p++ = 0xE0 | c >> 12; *p++ = 0x80 | (c >> 6 & 0x3F); *p++ = 0x80 | (c & 0x3F); }
-        else { *p++ = 0xF0 | c >> 18; *p++ = 0x80 | (c >> 12 & 0x3F); *p++ = 0x80 | (c >> 6 & 0x3F); *p++ = 0x80 | (c & 0x3F); }
-    }
-    *p = 0;
-    return out;
-}
-
-int GetPrivateProfileStringW(const uint16_t *section, const uint16_t *key, const uint16_t *def,
-                             uint16_t *buffer, int size, const uint16_t *file)
-{
-    char *s = from_utf16(section), *k = from_utf16(key), *d = from_utf16(def), *f = from_utf16(file);
-    char *value = profile_value(s, k, d, f);
-    int n = 0;
-    for (const unsigned char *p = (const unsigned char *)value; *p && n < size - 2;) {
-        uint32_t c = *p++;
-        if (c >= 0xF0) { c = (c & 0x07) << 18 | (p[0] & 0x3F) << 12 | (p[1] & 0x3F) << 6 | (p[2] & 0x3F); p += 3; }
-        else if (c >= 0xE0) { c = (c & 0x0F) << 12 | (p[0] & 0x3F) << 6 | (p[1] & 0x3F); p += 2; }
-        else if (c >= 0xC0) { c = (c & 0x1F) << 6 | (p[0] & 0x3F); p += 1; }
-        if (c >= 0x10000) { buffer[n++] = 0xD800 + ((c - 0x10000) >> 10); c = 0xDC00 + ((c - 0x10000) & 0x3FF); }
-        buffer[n++] = c;
-    }
-    if (size > 0) buffer[n] = 0;
-    free(s); free(k); free(d); free(f); free(value);
     return n;
 }
 

@@ -12,6 +12,7 @@
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <libgen.h>
+#include <openssl/sha.h>
 #include <sqlite3.h>
 #include <stdarg.h>
 #include <stdint.h>
@@ -238,51 +239,16 @@ static void put_value(buf *b, sqlite3_stmt *st, int i)
     }
 }
 
-/* ---- SHA-256, the stored form of a password ---- */
-
-static void sha256_hex(const char *text, char hex[65])
-{
-    static const uint32_t k[64] = {
-        0x428a2f98, 0x71374491, 0xb5c0fbcf, 0xe9b5dba5, 0x3956c25b, 0x59f111f1, 0x923f82a4, 0xab1c5ed5,
-        0xd807aa98, 0x12835b01, 0x243185be, 0x550c7dc3, 0x72be5d74, 0x80deb1fe, 0x9bdc06a7, 0xc19bf174,
-        0xe49b69c1, 0xefbe4786, 0x0fc19dc6, 0x240ca1cc, 0x2de92c6f, 0x4a7484aa, 0x5cb0a9dc, 0x76f988da,
-        0x983e5152, 0xa831c66d, 0xb00327c8, 0xbf597fc7, 0xc6e00bf3, 0xd5a79147, 0x06ca6351, 0x14292967,
-        0x27b70a85, 0x2e1b2138, 0x4d2c6dfc, 0x53380d13, 0x650a7354, 0x766a0abb, 0x81c2c92e, 0x92722c85,
-        0xa2bfe8a1, 0xa81a664b, 0xc24b8b70, 0xc76c51a3, 0xd192e819, 0xd6990624, 0xf40e3585, 0x106aa070,
-        0x19a4c116, 0x1e376c08, 0x2748774c, 0x34b0bcb5, 0x391c0cb3, 0x4ed8aa4a, 0x5b9cca4f, 0x682e6ff3,
-        0x748f82ee, 0x78a5636f, 0x84c87814, 0x8cc70208, 0x90befffa, 0xa4506ceb, 0xbef9a3f7, 0xc67178f2 };
-    uint32_t h[8] = { 0x6a09e667, 0xbb67ae85, 0x3c6ef372, 0xa54ff53a, 0x510e527f, 0x9b05688c, 0x1f83d9ab, 0x5be0cd19 };
-    size_t len = strlen(text), total = (len + 9 + 63) / 64 * 64;
-    unsigned char *msg = calloc(total, 1);
-    memcpy(msg, text, len);
-    msg[len] = 0x80;
-    for (int i = 0; i < 8; i++) msg[total - 1 - i] = (unsigned char)((uint64_t)len * 8 >> (8 * i));
-#define ROR(x, n) ((x) >> (n) | (x) << (32 - (n)))
-    for (size_t off = 0; off < total; off += 64) {
-        uint32_t w[64], a[8];
-        for (int i = 0; i < 16; i++)
-            w[i] = (uint32_t)msg[off + 4 * i] << 24 | msg[off + 4 * i + 1] << 16 | msg[off + 4 * i + 2] << 8 | msg[off + 4 * i + 3];
-        for (int i = 16; i < 64; i++)
-            w[i] = w[i - 16] + (ROR(w[i - 15], 7) ^ ROR(w[i - 15], 18) ^ w[i - 15] >> 3) + w[i - 7] +
-                   (ROR(w[i - 2], 17) ^ ROR(w[i - 2], 19) ^ w[i - 2] >> 10);
-        memcpy(a, h, sizeof a);
-        for (int i = 0; i < 64; i++) {
-            uint32_t t1 = a[7] + (ROR(a[4], 6) ^ ROR(a[4], 11) ^ ROR(a[4], 25)) + ((a[4] & a[5]) ^ (~a[4] & a[6])) + k[i] + w[i];
-            uint32_t t2 = (ROR(a[0], 2) ^ ROR(a[0], 13) ^ ROR(a[0], 22)) + ((a[0] & a[1]) ^ (a[0] & a[2]) ^ (a[1] & a[2]));
-            memmove(a + 1, a, 7 * sizeof a[0]);
-            a[4] += t1;
-            a[0] = t1 + t2;
-        }
-        for (int i = 0; i < 8; i++) h[i] += a[i];
-    }
-    for (int i = 0; i < 8; i++) sprintf(hex + 8 * i, "%08x", h[i]);
-    free(msg);
-}
+/* ---- the stored form of a password: its SHA-256 in lower-case hex ---- */
 
 static char *translate_password(const char *password)
 {
+    unsigned char digest[SHA256_DIGEST_LENGTH];
     char hex[65] = "";
-    if (*password) sha256_hex(password, hex);
+    if (*password) {
+        SHA256((const unsigned char *)password, strlen(password), digest);
+        for (int i = 0; i < SHA256_DIGEST_LENGTH; i++) sprintf(hex + 2 * i, "%02x", digest[i]);
+    }
     return strdup(hex);
 }
 
