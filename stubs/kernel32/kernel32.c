@@ -1,7 +1,7 @@
 /* Stand-in for the part of the Windows kernel32 API that LCS3View calls, built as libkernel32.so
  * for Mono on Linux: LoadLibraryA, GetProcAddress and FreeLibrary over dlopen, dlsym and dlclose
  * (MonS3APIDataMain loads Money S3's data library with them), and GetPrivateProfileStringA and
- * WritePrivateProfileStringA reading and writing real INI files (IniFile, MonS3APIDataMain.FindDLL). */
+ * WritePrivateProfileStringA reading and writing real INI files (IniFile). */
 #include <dlfcn.h>
 #include <stdio.h>
 #include <stdlib.h>

@@ -21,6 +21,7 @@
 #include <string.h>
 #include <strings.h>
 #include <sys/stat.h>
+#include <time.h>
 
 enum { E_UNKNOWN = 1, E_UNKNOWN_FUNCTION, E_UNKNOWN_DB, E_FILE_NOT_FOUND, E_APP_NAME, E_LOAD_DLL,
        E_DLL_NOT_LOADED, E_DATA_PATH, E_NOT_CONNECTED, E_ALREADY_CONNECTED, E_OLD_CLIENT, E_OLD_API,
@@ -204,18 +205,16 @@ static int value_type(sqlite3_stmt *st, int i)
     }
 }
 
-/* 'YYYY-MM-DD', 'YYYY-MM-DD HH:MM:SS' or 'HH:MM:SS' as an OLE automation date. */
+/* 'YYYY-MM-DD', 'YYYY-MM-DD HH:MM:SS' or 'HH:MM:SS' as an OLE automation date (days from 1899-12-30). */
 static int oa_date(const char *s, double *oa)
 {
-    int y = 1899, m = 12, d = 30, hh = 0, mm = 0, ss = 0;
+    struct tm t = { .tm_year = 1899, .tm_mon = 12, .tm_mday = 30 };
     if (!s || !*s) return 0;
-    if (strchr(s, '-') ? sscanf(s, "%d-%d-%d%*[ T]%d:%d:%d", &y, &m, &d, &hh, &mm, &ss) < 3
-                       : sscanf(s, "%d:%d:%d", &hh, &mm, &ss) < 2) return 0;
-    y -= m <= 2;
-    int era = (y >= 0 ? y : y - 399) / 400, yoe = y - era * 400;
-    int doy = (153 * (m + (m > 2 ? -3 : 9)) + 2) / 5 + d - 1;
-    long days = (long)era * 146097 + yoe * 365 + yoe / 4 - yoe / 100 + doy - 719468;
-    *oa = days + 25569 + (hh * 3600 + mm * 60 + ss) / 86400.0;
+    if (strchr(s, '-') ? sscanf(s, "%d-%d-%d%*[ T]%d:%d:%d", &t.tm_year, &t.tm_mon, &t.tm_mday, &t.tm_hour, &t.tm_min, &t.tm_sec) < 3
+                       : sscanf(s, "%d:%d:%d", &t.tm_hour, &t.tm_min, &t.tm_sec) < 2) return 0;
+    t.tm_year -= 1900;
+    t.tm_mon -= 1;
+    *oa = timegm(&t) / 86400.0 + 25569;
     return 1;
 }
 
