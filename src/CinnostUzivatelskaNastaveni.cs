@@ -172,7 +172,7 @@ internal sealed class PeriodSchedule
             {
                 return;
             }
-            pPocet = (decimal)pDataRow[string.Format(ADPlanovani.POCET_HOD, pCinCislo.ToString())];
+            pPocet = (decimal)pDataRow[string.Format(ADPlanovani.POCET_HOD, pI.ToString())];
 
             if (pCinCislo == 1)
             {
@@ -186,8 +186,8 @@ internal sealed class PeriodSchedule
             }
             else
             {
-                pCinNazev = pDataRow[string.Format(ADPlanovani.SYS_NAZEV, pCinCislo.ToString())].ToString();
-                pCin = this.ExtractCin((int)pDataRow[string.Format(ADPlanovani.SYS_TYP, pCinCislo.ToString())]);
+                pCinNazev = pDataRow[string.Format(ADPlanovani.SYS_NAZEV, pI.ToString())].ToString();
+                pCin = this.ExtractCin((int)pDataRow[string.Format(ADPlanovani.SYS_TYP, pI.ToString())]);
             }
 
             cin.Items().Add(new OrderLine(pPocet, pCinNazev, pCin, pCinCislo));

@@ -2567,6 +2567,7 @@ internal sealed class DocumentForm : System.Windows.Forms.Form
         this.quantityColumn.Name = TextLookup.Lookup(-465328223);
         this.quantityColumn.ReadOnly = true;
 
+        this.unitColumn.DataPropertyName = TextLookup.Lookup(-465328205);
         this.unitColumn.HeaderText = TextLookup.Lookup(-465326876);
         this.unitColumn.Name = TextLookup.Lookup(-465328205);
         this.unitColumn.ReadOnly = true;

@@ -174,7 +174,7 @@ internal sealed class CostCenterPicker
 
         pArray = new string[2];
         pArray[0] = string.Format("{0} = '{1}' ", poleUzivatel, (this.Code() ?? string.Empty).Replace("'", "''"));
-        pArray[1] = string.Format("AND {0} ", this.Year());
+        pArray[1] = string.Format("AND {0} = {1} ", this.StatusText(), this.Year());
 
         pRetVal = QueryHelper.SelectFirst(this.Agenda(),
                                           tabulkaPopis,

@@ -84,7 +84,7 @@ internal sealed class DatabaseSettingsStore
 
             if (!string.IsNullOrEmpty(_value))
             {
-                Int32.TryParse(_value, out _number);
+                if (!Int32.TryParse(_value, out _number)) _number = defaultValue;
             }
         }
         catch
@@ -126,7 +126,7 @@ internal sealed class DatabaseSettingsStore
 
             if (!string.IsNullOrEmpty(_value))
             {
-                Decimal.TryParse(_value, out _number);
+                if (!Decimal.TryParse(_value, out _number)) _number = defaultValue;
             }
         }
         catch

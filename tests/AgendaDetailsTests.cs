@@ -8,7 +8,8 @@ public class AgendaDetailsTests
         "INSERT INTO Agenda (AGENDAID, SEQNO, COMMENT, FLAG2, FLAG3, FLAG4, FLAG6) VALUES ('B-1', 7, 'Related', 'Description', 'Room', 'Phase', 'Stage');" +
         "INSERT INTO Agenda VALUES ('A-1', 5, 'Title', 'Subject', '投入', 'Owner', 'Ref', 'Own comment', 'Own flag2', '', '', '', '2026-01-02', NULL, NULL, NULL, NULL, 1, 'Minutes', 'Attendees', 1)," +
         "('A-2', 7, 'Other', '', 'ページ作成', '', '', '', '', '', '', '', NULL, NULL, NULL, NULL, NULL, 0, '', '', 0)," +
-        "('A-3', 0, 'No related row', '', '未知', '', '', '', '', '', '', '', NULL, NULL, NULL, NULL, NULL, 0, '', '', 0);";
+        "('A-3', 0, 'No related row', '', '未知', '', '', '', '', '', '', '', NULL, NULL, NULL, NULL, NULL, 0, '', '', 0)," +
+        "('O''X', 0, 'Quoted code', '', '', '', '', '', '', '', '', '', NULL, NULL, NULL, NULL, NULL, 0, '', '', 0);";
 
     [Fact]
     public void DetailsOpenWithTheRowAndItsRelatedRow()
@@ -38,6 +39,10 @@ public class AgendaDetailsTests
             Assert.True(details.LoadFromDatabase());
             Assert.Null(details.Status());
             Assert.Null(details.Category());
+
+            details = new AgendaDetails(t.Agenda, "O'X", 0, 0);
+            Assert.True(details.LoadFromDatabase());
+            Assert.Equal("Quoted code", details.Title());
         }
     }
 

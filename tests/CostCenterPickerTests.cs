@@ -4,8 +4,8 @@ using Xunit;
 public class CostCenterPickerTests
 {
     private const string Settings =
-        "INSERT INTO \"1\" VALUES ('EVA', 'STR-1', 'centre data'), ('O''NEIL', 'STR-2', 'quoted');" +
-        "INSERT INTO \"2\" VALUES ('EVA', 'CIN-9', 'activity data');";
+        "INSERT INTO \"1\" VALUES ('EVA', '1', 'STR-1', 'centre data'), ('O''NEIL', '1', 'STR-2', 'quoted'), ('EVA', '2', 'STR-3', 'second setting');" +
+        "INSERT INTO \"2\" VALUES ('EVA', '1', 'CIN-9', 'activity data');";
 
     [Fact]
     public void AUsersCostCentreOpensInDetailForm()
@@ -28,6 +28,9 @@ public class CostCenterPickerTests
             picker = new CostCenterPicker(S3ObjectType.Stredisko, t.Agenda, "O'NEIL", 0, 1);
             Assert.True(picker.Load());
             Assert.Equal("STR-2", picker.ResultId());
+            picker = new CostCenterPicker(S3ObjectType.Stredisko, t.Agenda, "EVA", 0, 2);
+            Assert.True(picker.Load());
+            Assert.Equal("STR-3", picker.ResultId());
         }
     }
 

@@ -15,8 +15,8 @@ public class DocumentTests
         "OrderNumber, SupplierRef, CustomerRef, ProjectCode, WarehouseCode, Total, Rate1, Base1, Vat1, Rate2, Base2, Vat2, InsertAt2) VALUES " +
         "(5, 3, 'FV-5', 'Alfa a.s.', 'Goods', 'ALFA', 'Eva', '2026-02-01', '2026-02-15', '2026-02-01', NULL, 'D', 1, 'OP-9', 'cat', 'reg', 'own', 'stat', 1210, 12, 100, 12, 21, 900, 189, 1)," +
         "(5, 4, 'FV-other-owner', 'Beta', '', '', '', NULL, NULL, NULL, NULL, 'D', 0, '', '', '', '', '', 0, 0, 0, 0, 0, 0, 0, 0);" +
-        "INSERT INTO IssuedInvoiceItems (ID, RegisterID, Position, Name, StockCode, Price, PriceType, VatRate, Quantity, StockNote, RowID) VALUES " +
-        "(5, 3, 2, 'Second', 'S2', 100, 0, 12, 1, ' note ', 12), (5, 3, 1, 'First', 'S1', 450, 1, 21, 2, '', 11), (6, 3, 1, 'Other document', '', 1, 0, 0, 1, '', 1);";
+        "INSERT INTO IssuedInvoiceItems (ID, RegisterID, Position, Name, StockCode, Price, PriceType, VatRate, Quantity, UnitCode, StockNote, RowID) VALUES " +
+        "(5, 3, 2, 'Second', 'S2', 100, 0, 12, 1, 'h', ' note ', 12), (5, 3, 1, 'First', 'S1', 450, 1, 21, 2, 'pcs', '', 11), (6, 3, 1, 'Other document', '', 1, 0, 0, 1, '', '', 1);";
 
     private const string ReceivedInvoice = Agenda +
         "INSERT INTO ReceivedInvoices (ID, RegisterID, Number, Name, DeliveryAddress, PaymentType, IssueDate, Status, VariableSymbol, ForeignCurrency, Total, TotalCur, " +
@@ -52,7 +52,7 @@ public class DocumentTests
                 Assert.Equal(new[] { "1,000.00", "201.00", "1,201.00" }, new[] { Dialogs.Text(form, "totalLabel1"), Dialogs.Text(form, "totalLabel2"), Dialogs.Text(form, "totalLabel3") });
                 Assert.Equal("1,210.00 CZK", Dialogs.Text(form, "amountLabel"));
                 DataGridView grid = Dialogs.Find<DataGridView>(form, "itemsGrid");
-                Assert.Equal(new object[] { "First", "Second" }, new[] { grid.Rows[0].Cells["Name"].Value, grid.Rows[1].Cells["Name"].Value });
+                Assert.Equal(new object[] { "First", "Second", "pcs" }, new[] { grid.Rows[0].Cells["Name"].Value, grid.Rows[1].Cells["Name"].Value, grid.Rows[0].Cells["UnitCode"].Value });
                 Button(form, "printButton").PerformClick();
             }, options =>
             {
@@ -152,8 +152,8 @@ public class DocumentTests
     [Fact]
     public void PeriodScheduleFindsThePeriodOfADateWithItsLines()
     {
-        using (TestAgenda t = new TestAgenda("INSERT INTO CinPlan (CIN_CISLO, SYS_CISLO, SYS_DATUM_OD, SYS_TYP, SYS_CIN_CISLO1, SYS_CIN_CISLO2, SYS_CIN_CISLO3, POCET_HOD1, POCET_HOD2, POCET_HOD3, SYS_NAZEV3) " +
-            "VALUES ('', 2, '2026-01-01', 2, 1, 3, 0, 8, 0, 4.5, 'Training'), ('', 1, '2025-01-01', 0, 2, 0, 0, 0, 6, 0, NULL), ('X', 9, '2020-01-01', 0, 0, 0, 0, 0, 0, 0, NULL);"))
+        using (TestAgenda t = new TestAgenda("INSERT INTO CinPlan (CIN_CISLO, SYS_CISLO, SYS_DATUM_OD, SYS_TYP, SYS_CIN_CISLO1, SYS_CIN_CISLO2, SYS_CIN_CISLO3, POCET_HOD1, POCET_HOD2, POCET_HOD3, SYS_NAZEV2) " +
+            "VALUES ('', 2, '2026-01-01', 2, 1, 7, 0, 8, 4.5, 0, 'Training'), ('', 1, '2025-01-01', 0, 2, 0, 0, 6, 0, 0, NULL), ('X', 9, '2020-01-01', 0, 0, 0, 0, 0, 0, 0, NULL);"))
         {
             PeriodSchedule schedule = new PeriodSchedule(t.Agenda, string.Empty);
             Assert.True(schedule.Load());
@@ -164,7 +164,7 @@ public class DocumentTests
             Schedule second = schedule.FindPeriod(new DateTime(2030, 1, 1));
             Assert.Equal(Owner.Dndy, second.Owner());
             Assert.Equal(new[] { "Hours", "Vacation", "Training" }, second.Items().ConvertAll(l => l.Label()));
-            Assert.Equal(new object[] { 4.5m, PolicyRule.Poradat_NEK, 3 }, new object[] { second.Items()[2].Price(), second.Items()[2].Policy(), second.Items()[2].Rank() });
+            Assert.Equal(new object[] { 4.5m, PolicyRule.Poradat_NEK, 7 }, new object[] { second.Items()[2].Price(), second.Items()[2].Policy(), second.Items()[2].Rank() });
             Assert.Equal(PolicyRule.Dovolena, second.Items()[1].Policy());
             Assert.False(new PeriodSchedule(t.Agenda, "none").Load());
         }

@@ -74,5 +74,5 @@ INSERT INTO agenda.Records VALUES (1, 'Key account', 'Wholesale', 'Annual contra
     'info@alfa.example', 'www.alfa.example', 'Petr Novak', 'Jana Novakova', 'Sales', 'Team A', 'Operator 1', 'Morning', 'R-5', 'Depot',
     'Van 2', 'Karel', 'T-1', 'Delivery', 'Parts', 'B-77', 'SN-1001', '1.0', 'a', 'Renew in December', 'Active', 'High', 'A', '2026', 'E-shop', 'Open');
 -- The cost centre and activity settings of user NOVAK (costcentre Stredisko NOVAK 1, costcentre Cinnost NOVAK 1).
-INSERT INTO agenda."1" VALUES ('NOVAK', 'STR-01 Sales', 'Default cost centre of the sales department');
-INSERT INTO agenda."2" VALUES ('NOVAK', 'CIN-07 Installation', 'Activity used for service invoices');
+INSERT INTO agenda."1" VALUES ('NOVAK', '1', 'STR-01 Sales', 'Default cost centre of the sales department');
+INSERT INTO agenda."2" VALUES ('NOVAK', '1', 'CIN-07 Installation', 'Activity used for service invoices');

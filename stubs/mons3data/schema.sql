@@ -264,6 +264,6 @@ CREATE TABLE Records (ID INTEGER, Label VARCHAR(50), Category VARCHAR(50), Subje
     Route VARCHAR(50), Stop VARCHAR(50), Vehicle VARCHAR(50), Driver VARCHAR(50), Tariff VARCHAR(50), Service VARCHAR(50),
     SubjectName VARCHAR(100), Batch VARCHAR(50), Serial VARCHAR(50), Version VARCHAR(20), Revision VARCHAR(20), Notes VARCHAR(255),
     Flag VARCHAR(20), VariableSymbol VARCHAR(20), Grade VARCHAR(20), Period VARCHAR(20), Channel VARCHAR(50), Status VARCHAR(20));
--- A user's cost centre ("1") and activity ("2") settings (CostCenterPicker).
-CREATE TABLE "1" (USER_ID VARCHAR(20), POINTER VARCHAR(50), BB_DATOVE VARCHAR(255));
-CREATE TABLE "2" (USER_ID VARCHAR(20), POINTER VARCHAR(50), BB_DATOVE VARCHAR(255));
+-- A user's cost centre ("1") and activity ("2") settings by their number (CostCenterPicker).
+CREATE TABLE "1" (USER_ID VARCHAR(20), STU_KOD VARCHAR(20), POINTER VARCHAR(50), BB_DATOVE VARCHAR(255));
+CREATE TABLE "2" (USER_ID VARCHAR(20), CIN_CISLO VARCHAR(20), POINTER VARCHAR(50), BB_DATOVE VARCHAR(255));

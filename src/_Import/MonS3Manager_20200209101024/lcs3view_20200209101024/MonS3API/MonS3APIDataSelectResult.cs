@@ -85,9 +85,25 @@ namespace MonS3API
                         }
                         break;
                     case _MonS3APIParser.ValType.Byte:
+                        {
+                            v.AsInt = _pp.GetByte();
+                        }
+                        break;
                     case _MonS3APIParser.ValType.Word:
+                        {
+                            v.AsInt = _pp._ReadWord();
+                        }
+                        break;
                     case _MonS3APIParser.ValType.Cardinal:
+                        {
+                            v.AsInt64 = (uint)_pp._ReadInt();
+                        }
+                        break;
                     case _MonS3APIParser.ValType.Curr:
+                        {
+                            v.AsDecimal = _pp._ReadInt64() / 10000M;
+                        }
+                        break;
                     default:
                         break;
                 }

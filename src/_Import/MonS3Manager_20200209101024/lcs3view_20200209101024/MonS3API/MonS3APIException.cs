@@ -98,7 +98,7 @@ namespace MonS3API
                     MessageStr = "blob write lock is active";
                     break;
             }
-            if (_onGetMessage != null) _onGetMessage(this, null);
+            _onGetMessage?.Invoke(this, null);
         }
         private static EventHandler _onGetMessage;
         public static event EventHandler OnGetMessage

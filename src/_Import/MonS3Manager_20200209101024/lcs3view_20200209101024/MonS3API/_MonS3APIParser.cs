@@ -9,7 +9,8 @@ namespace MonS3API
     // through __PCall and the answer is read in order with the Get and _Read methods.
     // A block is [u32 length][payload], little-endian; a string or byte array is [u32 length][bytes]
     // (strings in UTF-8). The request carries the api key, the object GUID and the function name before
-    // the parameters; the answer starts with the error code and its detail.
+    // the parameters; the answer starts with the error code and its detail. A row value is its ValType word
+    // and the value; Byte, Word and Cardinal are unsigned of 1, 2 and 4 bytes, Curr an Int64 of ten-thousandths.
     public class _MonS3APIParser
     {
         public enum ValType : ushort

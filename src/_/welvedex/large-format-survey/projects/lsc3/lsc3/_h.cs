@@ -423,7 +423,7 @@ sealed class AgendaDetails
 
         // 抽出条件文を生成する
         aQL = "Agenda";
-        aWC[0] = string.Format("AGENDAID = '{0}'", Code());
+        aWC[0] = string.Format("AGENDAID = {0}", MonS3API.MonS3APIValue.CreateString(Code()).ToSQLString());
         aWC[1] = string.Format("AND SEQNO = {0}", Quantity());
         aAR = QueryHelper.SelectFirst(aDat, aQL, QueryHelper.WhereBuilder.Build(aWC), null, null, 0, -1);
 

@@ -62,7 +62,7 @@ sealed class IniFile
         if (resVal != string.Empty)
         {
             // 取得した値で規定のデータ形式をリターンする
-            int.TryParse (resVal, out Result);
+            if (!int.TryParse (resVal, out Result)) Result = defVal;
         }
 
         return Result;
@@ -107,7 +107,7 @@ sealed class IniFile
         // 値が取得できた場合
         if (resVal != string.Empty)
         {
-            decimal.TryParse (resVal, out Result);
+            if (!decimal.TryParse (resVal, out Result)) Result = defVal;
         }
 
         return Result;
@@ -120,8 +120,7 @@ sealed class IniFile
     /// <returns>true=成功</returns>
     public bool WriteString (string section, string key, string val)
     {
-        WritePrivateProfileString (section, key, val, this._FilePath);
-        return true;
+        return WritePrivateProfileString (section, key, val, this._FilePath) != 0;
     }
 
     /// <summary>設定ファイルから指定セクション、キーの値を設定する</summary>
@@ -131,8 +130,7 @@ sealed class IniFile
     /// <returns>true=成功</returns>
     public bool WriteInt (string section, string key, int val)
     {
-        WritePrivateProfileString (section, key, val.ToString(), this._FilePath);
-        return true;
+        return WritePrivateProfileString (section, key, val.ToString(), this._FilePath) != 0;
     }
 
     /// <summary>設定ファイルから指定セクション、キーの値を設定する</summary>
@@ -146,8 +144,7 @@ sealed class IniFile
         string value = "0";
         if (val) value = "1";
 
-        WritePrivateProfileString (section, key, value, this._FilePath);
-        return true;
+        return WritePrivateProfileString (section, key, value, this._FilePath) != 0;
     }
 
     /// <summary>設定ファイルから指定セクション、キーの値を設定する</summary>
@@ -157,8 +154,7 @@ sealed class IniFile
     /// <returns>true=成功</returns>
     public bool WriteDecimal (string section, string key, decimal val)
     {
-        WritePrivateProfileString (section, key, val.ToString(), this._FilePath);
-        return true;
+        return WritePrivateProfileString (section, key, val.ToString(), this._FilePath) != 0;
     }
     
     /// <summary>設定ファイルのパス</summary>
