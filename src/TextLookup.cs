@@ -30,7 +30,7 @@ internal static class TextLookup
         { -465325905, "*" },
         { -465328817, "KEYID" },
         { -465328828, "KEYID_DB" },
-        // Inventure.cs
+        // SummaryBuilder
         { -465323526, "Rate{0}" },
         { -465323576, "Base{0}" },
         { -465323559, "Vat{0}" },
@@ -59,7 +59,7 @@ internal static class TextLookup
         { -465323417, "ForeignCurrency" },
         { -465323406, "DisplayMode" },
         { -465323454, "RateFactor" },
-        // frmCcDoklAuto.cs
+        // DocumentRowModel and AgendaSelection
         { -465328384, "Linked" },
         { -465328572, "PriceType" },
         { -465328529, "Price" },
@@ -77,7 +77,7 @@ internal static class TextLookup
         { -465308615, "HomeCurrency" },
         { -465308646, "DoubleEntry" },
         { -465308553, "True" },
-        // DocumentEditorModel.cs
+        // DocumentEditorModel
         { -465328505, "The planning calendar has no period for the agenda." },
         { -465328582, "Items" },
         { -465328588, "Position" },
@@ -278,7 +278,7 @@ internal static class TextLookup
         { -465333241, "InternalPostings" },
         { -465333231, "InternalItems" },
         { -465333152, "TaxRecord" },
-        // Class1.cs
+        // DocumentForm
         { -465333124, "Number" },
         { -465333153, "Partner" },
         { -465332829, "Description" },
@@ -513,7 +513,7 @@ internal static class TextLookup
         { -465336351, "Linked" },
         { -465336333, "$this.Icon" },
         { -465336384, "DocumentForm" },
-        // DetailsForm.cs
+        // DetailsForm
         { -465334444, "tabControl" },
         { -465336159, "mainTabPage" },
         { -465336141, "Item" },
@@ -570,7 +570,7 @@ internal static class TextLookup
         { -465335776, "bottomAmountTextBox" },
         { -465335760, "FORM" },
         { -465335783, "Item row" },
-        // e.cs
+        // AgendaRecord
         { -465336367, "Records" },
         { -465338055, "Record {0} was not found." },
         { -465336544, "Label" },
@@ -611,14 +611,14 @@ internal static class TextLookup
         { -465337914, "Period" },
         { -465337903, "Channel" },
         { -465338068, "Status" },
-        // F.cs
+        // BookmarkDialog
         { -465337986, "General" },
         { -465338045, "Address" },
         { -465338032, "Contact" },
         { -465337719, "Period" },
         { -465337618, "Status" },
         { -465337605, "Grade" },
-        // ckYear.cs
+        // DetailForm
         { -465334327, "panel1" },
         { -465334309, "oIDE" },
         { -465335015, "oNAM" },
