@@ -18,18 +18,18 @@ internal static class DateConverter
         return value.Trim();
     }
 
-    public static string aga(decimal amount)
+    public static string FormatAmount(decimal amount)
     {
-        return aga(amount, 2);
+        return FormatAmount(amount, 2);
     }
 
-    public static string aga(decimal amount, int decimals)
+    public static string FormatAmount(decimal amount, int decimals)
     {
         return amount.ToString("N" + decimals);
     }
 
     // The part of an amount including VAT at the rate (in percent) that is not VAT.
-    public static decimal aga(decimal amount, decimal rate, int decimals)
+    public static decimal WithoutVat(decimal amount, decimal rate, int decimals)
     {
         return Math.Round(amount * 100 / (100 + rate), decimals, MidpointRounding.AwayFromZero);
     }

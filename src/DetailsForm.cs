@@ -69,12 +69,12 @@ internal sealed class DetailsForm : System.Windows.Forms.Form
 	{
 		this.nameTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328639)]).ToString();
 		this.codeTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328611)]).ToString();
-		this.amountTextBox.Text = DateConverter.aga((decimal)this.Record().GetRow()[TextLookup.Lookup(-465328529)], 4);
+		this.amountTextBox.Text = DateConverter.FormatAmount((decimal)this.Record().GetRow()[TextLookup.Lookup(-465328529)], 4);
 		this.currencyLabel.Text = this.Record().GetParent().GetCurrencyCode();
 		this.valueTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328518)]).ToString();
 		this.unitTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328522)]).ToString();
 		this.rateTextBox.Text = ((decimal)this.Record().GetRow()[TextLookup.Lookup(-465328554)]).ToString(TextLookup.Lookup(-465333833));
-		this.bottomAmountTextBox.Text = DateConverter.aga((decimal)this.Record().GetRow()[TextLookup.Lookup(-465328223)], 4);
+		this.bottomAmountTextBox.Text = DateConverter.FormatAmount((decimal)this.Record().GetRow()[TextLookup.Lookup(-465328223)], 4);
 		this.bottomValueTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328205)]).ToString();
 		this.reference1TextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328588)]).ToString();
 		this.reference2TextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328244)]).ToString();
@@ -88,9 +88,9 @@ internal sealed class DetailsForm : System.Windows.Forms.Form
 		this.selectionGroupBox.Visible = this.Record().GetIsSelected();
 		if (this.Record().GetIsSelected())
 		{
-			this.baseAmountTextBox.Text = DateConverter.aga(this.Record().GetBaseAmount(), 4);
-			this.remainingAmountTextBox.Text = DateConverter.aga(this.Record().GetRemainingAmount(), 4);
-			this.totalAmountTextBox.Text = DateConverter.aga(this.Record().GetTotalAmount(), 4);
+			this.baseAmountTextBox.Text = DateConverter.FormatAmount(this.Record().GetBaseAmount(), 4);
+			this.remainingAmountTextBox.Text = DateConverter.FormatAmount(this.Record().GetRemainingAmount(), 4);
+			this.totalAmountTextBox.Text = DateConverter.FormatAmount(this.Record().GetTotalAmount(), 4);
 		}
 	}
 	private void CloseButtonClick(object sender, System.EventArgs e)

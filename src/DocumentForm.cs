@@ -885,10 +885,10 @@ internal sealed class DocumentForm : System.Windows.Forms.Form
             {
                 PaymentBreakdown breakdown = GetDocument().GetOptions().GetRows()[i];
 
-                rateLabel.Text = string.Format(TextLookup.Lookup(-465333829), breakdown.Principal.ToString(TextLookup.Lookup(-465333833)));
-                baseLabel.Text = useAlternate ? DateConverter.aga(breakdown.Discount) : DateConverter.aga(breakdown.Interest);
-                taxLabelInRow.Text = useAlternate ? DateConverter.aga(breakdown.Surcharge) : DateConverter.aga(breakdown.Fee);
-                totalLabelInRow.Text = useAlternate ? DateConverter.aga(breakdown.SubtotalTwo) : DateConverter.aga(breakdown.SubtotalOne);
+                rateLabel.Text = string.Format(TextLookup.Lookup(-465333829), breakdown.Rate.ToString(TextLookup.Lookup(-465333833)));
+                baseLabel.Text = useAlternate ? DateConverter.FormatAmount(breakdown.AlternateBase) : DateConverter.FormatAmount(breakdown.Base);
+                taxLabelInRow.Text = useAlternate ? DateConverter.FormatAmount(breakdown.AlternateTax) : DateConverter.FormatAmount(breakdown.Tax);
+                totalLabelInRow.Text = useAlternate ? DateConverter.FormatAmount(breakdown.AlternateTotal) : DateConverter.FormatAmount(breakdown.Total);
             }
             else
             {
@@ -899,13 +899,13 @@ internal sealed class DocumentForm : System.Windows.Forms.Form
             }
         }
 
-        totalLabel1.Text = useAlternate ? DateConverter.aga(GetDocument().GetOptions().GetMsTotal()) : DateConverter.aga(GetDocument().GetOptions().GetMpTotal());
-        totalLabel2.Text = useAlternate ? DateConverter.aga(GetDocument().GetOptions().GetMtTotal()) : DateConverter.aga(GetDocument().GetOptions().GetMqTotal());
-        totalLabel3.Text = useAlternate ? DateConverter.aga(GetDocument().GetOptions().GetMsMtTotal()) : DateConverter.aga(GetDocument().GetOptions().GetCombinedTotal());
+        totalLabel1.Text = useAlternate ? DateConverter.FormatAmount(GetDocument().GetOptions().GetAlternateBaseTotal()) : DateConverter.FormatAmount(GetDocument().GetOptions().GetBaseTotal());
+        totalLabel2.Text = useAlternate ? DateConverter.FormatAmount(GetDocument().GetOptions().GetAlternateTaxTotal()) : DateConverter.FormatAmount(GetDocument().GetOptions().GetTaxTotal());
+        totalLabel3.Text = useAlternate ? DateConverter.FormatAmount(GetDocument().GetOptions().GetAlternateCombinedTotal()) : DateConverter.FormatAmount(GetDocument().GetOptions().GetCombinedTotal());
 
         if (GetDocument().GetObjectType() == S3ObjectType.VystavenaFaktura || GetDocument().GetObjectType() == S3ObjectType.OstatniPohledavka || GetDocument().GetObjectType() == S3ObjectType.PrijataFaktura || GetDocument().GetObjectType() == S3ObjectType.OstatniZavazek)
         {
-            amountLabel.Text = string.Format(TextLookup.Lookup(-465333876), DateConverter.aga(GetDocument().GetTotalAmount()), pathLabel.Text);
+            amountLabel.Text = string.Format(TextLookup.Lookup(-465333876), DateConverter.FormatAmount(GetDocument().GetTotalAmount()), pathLabel.Text);
         }
         else
         {

@@ -10,16 +10,16 @@ internal sealed class DocumentRowModel
     private decimal remainingAmount;
     private decimal totalAmount;
 
-    public DocumentRowModel(DocumentEditorModel parent, DataRow dr_ccRadkyRc)
+    public DocumentRowModel(DocumentEditorModel parent, DataRow row)
     {
         this.SetParent(parent);
-        this.SetRow(dr_ccRadkyRc);
+        this.SetRow(row);
     }
 
     public DocumentEditorModel GetParent() { return (this.parent); }
     public void SetParent(DocumentEditorModel parent) { this.parent = parent; }
     public DataRow GetRow() { return (this.row); }
-    public void SetRow(DataRow dr_ccRadkyRc) { this.row = dr_ccRadkyRc; }
+    public void SetRow(DataRow row) { this.row = row; }
     public bool GetIsSelected() { return (this.isSelected); }
     private void SetIsSelected(bool bVal) { this.isSelected = bVal; }
     public decimal GetBaseAmount() { return (this.baseAmount); }
@@ -60,7 +60,7 @@ internal sealed class DocumentRowModel
                 break;
             case 1:
             case 4:
-                SetBaseAmount(DateConverter.aga((decimal)GetRow()[TextLookup.Lookup(-465328529)], (decimal)GetRow()[TextLookup.Lookup(-465328554)], 4));
+                SetBaseAmount(DateConverter.WithoutVat((decimal)GetRow()[TextLookup.Lookup(-465328529)], (decimal)GetRow()[TextLookup.Lookup(-465328554)], 4));
                 break;
             case 2:
                 return;
@@ -104,29 +104,29 @@ internal sealed class AgendaSelection
     private string agendaName;
     private bool isActive;
 
-    public AgendaSelection(MonS3API.MonS3APIDataAgenda aga,
-        int ccPolSrucek_all)
+    public AgendaSelection(MonS3API.MonS3APIDataAgenda agenda,
+        int agendaId)
     {
-        this.SetAgenda(aga);
-        this.SetAgendaId(ccPolSrucek_all);
+        this.SetAgenda(agenda);
+        this.SetAgendaId(agendaId);
     }
 
     public MonS3API.MonS3APIDataAgenda GetAgenda() { return (this.agenda); }
-    public void SetAgenda(MonS3API.MonS3APIDataAgenda aga) { this.agenda = aga; }
+    public void SetAgenda(MonS3API.MonS3APIDataAgenda agenda) { this.agenda = agenda; }
     public int GetAgendaId() { return (this.agendaId); }
-    public void SetAgendaId(int a) { this.agendaId = a; }
+    public void SetAgendaId(int agendaId) { this.agendaId = agendaId; }
     public string GetAgendaName() { return (this.agendaName); }
-    public void SetAgendaName(string xSrucka) { this.agendaName = xSrucka; }
+    public void SetAgendaName(string agendaName) { this.agendaName = agendaName; }
     public bool GetIsActive() { return (this.isActive); }
     public void SetIsActive(bool bVal) { this.isActive = bVal; }
 
     public bool BuildQuery()
     {
-        DatabaseSettingsStore amz=new DatabaseSettingsStore(GetAgenda(), TextLookup.Lookup(-465308458)
+        DatabaseSettingsStore store = new DatabaseSettingsStore(GetAgenda(), TextLookup.Lookup(-465308458)
 , GetAgendaId());
-        SetAgendaName(amz.GetStringValue(TextLookup.Lookup(-465308628), TextLookup.Lookup(-465308615), string.Empty)
+        SetAgendaName(store.GetStringValue(TextLookup.Lookup(-465308628), TextLookup.Lookup(-465308615), string.Empty)
         );
-        SetIsActive(amz.GetStringValue(TextLookup.Lookup(-465308628), TextLookup.Lookup(-465308646), string.Empty) == TextLookup.Lookup(-465308553));
+        SetIsActive(store.GetStringValue(TextLookup.Lookup(-465308628), TextLookup.Lookup(-465308646), string.Empty) == TextLookup.Lookup(-465308553));
         return (true);
     }
 }

@@ -1,30 +1,30 @@
 sealed class PaymentBreakdown
 {
-    public PaymentBreakdown (decimal principal, decimal interest, decimal fee, decimal discount, decimal surcharge, int term)
+    public PaymentBreakdown (decimal rate, decimal baseAmount, decimal tax, decimal alternateBase, decimal alternateTax, int order)
     {
-        Principal = principal;
-        Interest = interest;
-        Fee = fee;
-        SubtotalOne = Interest + Fee;
-        Discount = discount;
-        Surcharge = surcharge;
-        SubtotalTwo = Discount + Surcharge;
-        Term = term;
+        Rate = rate;
+        Base = baseAmount;
+        Tax = tax;
+        Total = Base + Tax;
+        AlternateBase = alternateBase;
+        AlternateTax = alternateTax;
+        AlternateTotal = AlternateBase + AlternateTax;
+        Order = order;
     }
 
-    public decimal Principal { get; private set; }
+    public decimal Rate { get; private set; }
 
-    public decimal Interest { get; private set; }
+    public decimal Base { get; private set; }
 
-    public decimal Fee { get; private set; }
+    public decimal Tax { get; private set; }
 
-    public decimal SubtotalOne { get; private set; }
+    public decimal Total { get; private set; }
 
-    public decimal Discount { get; private set; }
+    public decimal AlternateBase { get; private set; }
 
-    public decimal Surcharge { get; private set; }
+    public decimal AlternateTax { get; private set; }
 
-    public decimal SubtotalTwo { get; private set; }
+    public decimal AlternateTotal { get; private set; }
 
-    public int Term { get; private set; }
+    public int Order { get; private set; }
 }

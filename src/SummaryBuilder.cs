@@ -6,12 +6,12 @@ internal sealed class SummaryBuilder
     private MonS3APIDataSelectResult _dr;
     private ReportType _type;
     private List<PaymentBreakdown> _rows;
-    private decimal _mpTotal;
-    private decimal _mqTotal;
+    private decimal _baseTotal;
+    private decimal _taxTotal;
     private decimal _combinedTotal;
-    private decimal _msTotal;
-    private decimal _mtTotal;
-    private decimal _msMtTotal;
+    private decimal _alternateBaseTotal;
+    private decimal _alternateTaxTotal;
+    private decimal _alternateCombinedTotal;
     private string _reportTitle;
     private int _displayMode;
     private decimal _rateFactor;
@@ -29,21 +29,21 @@ internal sealed class SummaryBuilder
     {
         _rows = value;
     }
-    public decimal GetMpTotal()
+    public decimal GetBaseTotal()
     {
-        return _mpTotal;
+        return _baseTotal;
     }
-    private void SetMpTotal(decimal value)
+    private void SetBaseTotal(decimal value)
     {
-        _mpTotal = value;
+        _baseTotal = value;
     }
-    public decimal GetMqTotal()
+    public decimal GetTaxTotal()
     {
-        return _mqTotal;
+        return _taxTotal;
     }
-    private void SetMqTotal(decimal value)
+    private void SetTaxTotal(decimal value)
     {
-        _mqTotal = value;
+        _taxTotal = value;
     }
     public decimal GetCombinedTotal()
     {
@@ -53,29 +53,29 @@ internal sealed class SummaryBuilder
     {
         _combinedTotal = value;
     }
-    public decimal GetMsTotal()
+    public decimal GetAlternateBaseTotal()
     {
-        return _msTotal;
+        return _alternateBaseTotal;
     }
-    private void SetMsTotal(decimal value)
+    private void SetAlternateBaseTotal(decimal value)
     {
-        _msTotal = value;
+        _alternateBaseTotal = value;
     }
-    public decimal GetMtTotal()
+    public decimal GetAlternateTaxTotal()
     {
-        return _mtTotal;
+        return _alternateTaxTotal;
     }
-    private void SetMtTotal(decimal value)
+    private void SetAlternateTaxTotal(decimal value)
     {
-        _mtTotal = value;
+        _alternateTaxTotal = value;
     }
-    public decimal GetMsMtTotal()
+    public decimal GetAlternateCombinedTotal()
     {
-        return _msMtTotal;
+        return _alternateCombinedTotal;
     }
-    private void SetMsMtTotal(decimal value)
+    private void SetAlternateCombinedTotal(decimal value)
     {
-        _msMtTotal = value;
+        _alternateCombinedTotal = value;
     }
     public string GetReportTitle()
     {
@@ -120,109 +120,109 @@ internal sealed class SummaryBuilder
     private void FillOrderHead()
     {
         GetRows().Clear();
-        SetMpTotal(0);
-        SetMqTotal(0);
+        SetBaseTotal(0);
+        SetTaxTotal(0);
         SetCombinedTotal(0);
-        SetMsTotal(0);
-        SetMtTotal(0);
-        SetMsMtTotal(0);
+        SetAlternateBaseTotal(0);
+        SetAlternateTaxTotal(0);
+        SetAlternateCombinedTotal(0);
         SetReportTitle(string.Empty);
         SetDisplayMode(1);
         SetRateFactor(1);
     }
-    private void AddOrderRow(int rowNo, bool inserRow)
+    private void AddOrderRow(int rowNo, bool insertRow)
     {
-        string rowKeyIdName;
-        string rowNameName;
-        string rowCntName;
-        string rowCntShipName;
-        string rowPriceName;
+        string rowAlternateBaseName;
+        string rowBaseName;
+        string rowRateName;
+        string rowTaxName;
+        string rowAlternateTaxName;
         //
-        rowKeyIdName = string.Empty;
-        rowNameName = string.Empty;
-        rowCntName = string.Empty;
-        rowCntShipName = string.Empty;
-        rowPriceName = string.Empty;
+        rowAlternateBaseName = string.Empty;
+        rowBaseName = string.Empty;
+        rowRateName = string.Empty;
+        rowTaxName = string.Empty;
+        rowAlternateTaxName = string.Empty;
         //
         PaymentBreakdown oRow;
-        decimal ask;
-        decimal sho;
-        decimal price;
-        int add;
-        int addx;
+        decimal rate;
+        decimal tax;
+        decimal alternateTax;
+        int order;
+        int insertAt;
         //
-        add = 0;
-        addx = 0;
+        order = 0;
+        insertAt = 0;
         switch (_type)
         {
             case ReportType.OrderVar1:
             case ReportType.OrderVar2:
-                rowCntName = string.Format(TextLookup.Lookup(-465323526), rowNo.ToString());
-                rowNameName = string.Format(TextLookup.Lookup(-465323576), rowNo.ToString());
-                rowCntShipName = string.Format(TextLookup.Lookup(-465323559), rowNo.ToString());
-                rowKeyIdName = string.Format(TextLookup.Lookup(-465323733), rowNo.ToString());
-                rowPriceName = string.Format(TextLookup.Lookup(-465323714), rowNo.ToString());
+                rowRateName = string.Format(TextLookup.Lookup(-465323526), rowNo.ToString());
+                rowBaseName = string.Format(TextLookup.Lookup(-465323576), rowNo.ToString());
+                rowTaxName = string.Format(TextLookup.Lookup(-465323559), rowNo.ToString());
+                rowAlternateBaseName = string.Format(TextLookup.Lookup(-465323733), rowNo.ToString());
+                rowAlternateTaxName = string.Format(TextLookup.Lookup(-465323714), rowNo.ToString());
                 break;
             case ReportType.Ask:
-                rowCntName = string.Format(TextLookup.Lookup(-465323526), rowNo.ToString());
+                rowRateName = string.Format(TextLookup.Lookup(-465323526), rowNo.ToString());
                 if (rowNo == 0)
                 {
-                    rowNameName = TextLookup.Lookup(-465323763);
-                    rowCntShipName = string.Empty;
-                    rowKeyIdName = TextLookup.Lookup(-465323745);
-                    rowPriceName = string.Empty;
+                    rowBaseName = TextLookup.Lookup(-465323763);
+                    rowTaxName = string.Empty;
+                    rowAlternateBaseName = TextLookup.Lookup(-465323745);
+                    rowAlternateTaxName = string.Empty;
                 }
                 else if (rowNo == 1)
                 {
-                    rowNameName = TextLookup.Lookup(-465323668);
-                    rowCntShipName = TextLookup.Lookup(-465323650);
-                    rowKeyIdName = TextLookup.Lookup(-465323659);
-                    rowPriceName = TextLookup.Lookup(-465323686);
+                    rowBaseName = TextLookup.Lookup(-465323668);
+                    rowTaxName = TextLookup.Lookup(-465323650);
+                    rowAlternateBaseName = TextLookup.Lookup(-465323659);
+                    rowAlternateTaxName = TextLookup.Lookup(-465323686);
                 }
                 else if (rowNo == 2)
                 {
-                    rowNameName = TextLookup.Lookup(-465323349);
-                    rowCntShipName = TextLookup.Lookup(-465323334);
-                    rowKeyIdName = TextLookup.Lookup(-465323338);
-                    rowPriceName = TextLookup.Lookup(-465323385);
+                    rowBaseName = TextLookup.Lookup(-465323349);
+                    rowTaxName = TextLookup.Lookup(-465323334);
+                    rowAlternateBaseName = TextLookup.Lookup(-465323338);
+                    rowAlternateTaxName = TextLookup.Lookup(-465323385);
                 }
                 else
                 {
-                    rowNameName = string.Format(TextLookup.Lookup(-465323576), rowNo.ToString());
-                    rowCntShipName = string.Format(TextLookup.Lookup(-465323559), rowNo.ToString());
-                    rowKeyIdName = string.Format(TextLookup.Lookup(-465323733), rowNo.ToString());
-                    rowPriceName = string.Format(TextLookup.Lookup(-465323714), rowNo.ToString());
+                    rowBaseName = string.Format(TextLookup.Lookup(-465323576), rowNo.ToString());
+                    rowTaxName = string.Format(TextLookup.Lookup(-465323559), rowNo.ToString());
+                    rowAlternateBaseName = string.Format(TextLookup.Lookup(-465323733), rowNo.ToString());
+                    rowAlternateTaxName = string.Format(TextLookup.Lookup(-465323714), rowNo.ToString());
                 }
                 break;
             case ReportType.Shipment:
-                rowCntName = string.Format(TextLookup.Lookup(-465323526), rowNo.ToString());
+                rowRateName = string.Format(TextLookup.Lookup(-465323526), rowNo.ToString());
                 if (rowNo == 0)
                 {
-                    rowNameName = TextLookup.Lookup(-465323763);
-                    rowCntShipName = string.Empty;
-                    rowKeyIdName = TextLookup.Lookup(-465323745);
-                    rowPriceName = string.Empty;
+                    rowBaseName = TextLookup.Lookup(-465323763);
+                    rowTaxName = string.Empty;
+                    rowAlternateBaseName = TextLookup.Lookup(-465323745);
+                    rowAlternateTaxName = string.Empty;
                 }
                 else if (rowNo == 1)
                 {
-                    rowNameName = TextLookup.Lookup(-465323668);
-                    rowCntShipName = TextLookup.Lookup(-465323650);
-                    rowKeyIdName = TextLookup.Lookup(-465323659);
-                    rowPriceName = TextLookup.Lookup(-465323686);
+                    rowBaseName = TextLookup.Lookup(-465323668);
+                    rowTaxName = TextLookup.Lookup(-465323650);
+                    rowAlternateBaseName = TextLookup.Lookup(-465323659);
+                    rowAlternateTaxName = TextLookup.Lookup(-465323686);
                 }
                 else if (rowNo == 2)
                 {
-                    rowNameName = TextLookup.Lookup(-465323349);
-                    rowCntShipName = TextLookup.Lookup(-465323334);
-                    rowKeyIdName = TextLookup.Lookup(-465323338);
-                    rowPriceName = TextLookup.Lookup(-465323385);
+                    rowBaseName = TextLookup.Lookup(-465323349);
+                    rowTaxName = TextLookup.Lookup(-465323334);
+                    rowAlternateBaseName = TextLookup.Lookup(-465323338);
+                    rowAlternateTaxName = TextLookup.Lookup(-465323385);
                 }
                 else
                 {
-                    rowNameName = string.Format(TextLookup.Lookup(-465323576), rowNo.ToString());
-                    rowCntShipName = string.Format(TextLookup.Lookup(-465323559), rowNo.ToString());
-                    rowKeyIdName = string.Format(TextLookup.Lookup(-465323733), rowNo.ToString());
-                    rowPriceName = string.Format(TextLookup.Lookup(-465323714), rowNo.ToString());
+                    rowBaseName = string.Format(TextLookup.Lookup(-465323576), rowNo.ToString());
+                    rowTaxName = string.Format(TextLookup.Lookup(-465323559), rowNo.ToString());
+                    rowAlternateBaseName = string.Format(TextLookup.Lookup(-465323733), rowNo.ToString());
+                    rowAlternateTaxName = string.Format(TextLookup.Lookup(-465323714), rowNo.ToString());
                 }
                 break;
             case ReportType.StockWm:
@@ -232,86 +232,86 @@ internal sealed class SummaryBuilder
             case ReportType.StockWmSerial:
                 if (rowNo == 0)
                 {
-                    rowCntName = string.Empty;
-                    rowNameName = TextLookup.Lookup(-465323372);
-                    rowCntShipName = string.Empty;
-                    rowKeyIdName = TextLookup.Lookup(-465323745);
-                    rowPriceName = string.Empty;
+                    rowRateName = string.Empty;
+                    rowBaseName = TextLookup.Lookup(-465323372);
+                    rowTaxName = string.Empty;
+                    rowAlternateBaseName = TextLookup.Lookup(-465323745);
+                    rowAlternateTaxName = string.Empty;
                 }
                 else if (rowNo == 1)
                 {
-                    rowCntName = TextLookup.Lookup(-465323296);
-                    rowNameName = TextLookup.Lookup(-465323267);
-                    rowCntShipName = TextLookup.Lookup(-465323314);
-                    rowKeyIdName = TextLookup.Lookup(-465323659);
-                    rowPriceName = TextLookup.Lookup(-465323686);
+                    rowRateName = TextLookup.Lookup(-465323296);
+                    rowBaseName = TextLookup.Lookup(-465323267);
+                    rowTaxName = TextLookup.Lookup(-465323314);
+                    rowAlternateBaseName = TextLookup.Lookup(-465323659);
+                    rowAlternateTaxName = TextLookup.Lookup(-465323686);
                 }
                 else if (rowNo == 2)
                 {
-                    rowCntName = TextLookup.Lookup(-465323302);
-                    rowNameName = TextLookup.Lookup(-465323305);
-                    rowCntShipName = TextLookup.Lookup(-465323488);
-                    rowKeyIdName = TextLookup.Lookup(-465323338);
-                    rowPriceName = TextLookup.Lookup(-465323385);
+                    rowRateName = TextLookup.Lookup(-465323302);
+                    rowBaseName = TextLookup.Lookup(-465323305);
+                    rowTaxName = TextLookup.Lookup(-465323488);
+                    rowAlternateBaseName = TextLookup.Lookup(-465323338);
+                    rowAlternateTaxName = TextLookup.Lookup(-465323385);
                 }
                 else
                 {
-                    rowCntName = string.Format(TextLookup.Lookup(-465323460), rowNo.ToString());
-                    rowNameName = string.Format(TextLookup.Lookup(-465323576), rowNo.ToString());
-                    rowCntShipName = string.Format(TextLookup.Lookup(-465323559), rowNo.ToString());
-                    rowKeyIdName = string.Format(TextLookup.Lookup(-465323733), rowNo.ToString());
-                    rowPriceName = string.Format(TextLookup.Lookup(-465323714), rowNo.ToString());
+                    rowRateName = string.Format(TextLookup.Lookup(-465323460), rowNo.ToString());
+                    rowBaseName = string.Format(TextLookup.Lookup(-465323576), rowNo.ToString());
+                    rowTaxName = string.Format(TextLookup.Lookup(-465323559), rowNo.ToString());
+                    rowAlternateBaseName = string.Format(TextLookup.Lookup(-465323733), rowNo.ToString());
+                    rowAlternateTaxName = string.Format(TextLookup.Lookup(-465323714), rowNo.ToString());
                 }
                 break;
         }
         //
         if (rowNo == 0)
         {
-            ask = 0;
-            sho = 0;
-            price = 0;
+            rate = 0;
+            tax = 0;
+            alternateTax = 0;
         }
         else
         {
-            ask = _dr.GetColByName(rowCntName).AsDecimal ; if (ask == 0) { return; }
-            sho = _dr.GetColByName(rowCntShipName).AsDecimal;
-            price = _dr.GetColByName(rowPriceName).AsDecimal;
+            rate = _dr.GetColByName(rowRateName).AsDecimal ; if (rate == 0) { return; }
+            tax = _dr.GetColByName(rowTaxName).AsDecimal;
+            alternateTax = _dr.GetColByName(rowAlternateTaxName).AsDecimal;
         }
         //
         if (rowNo < 3)
         {
-            add = rowNo;
+            order = rowNo;
         }
         else
         {
-            add = _dr.GetColByName(string.Format(TextLookup.Lookup(-465323517), rowNo.ToString())).AsInt;
+            order = _dr.GetColByName(string.Format(TextLookup.Lookup(-465323517), rowNo.ToString())).AsInt;
         }
         //
-        oRow = new PaymentBreakdown(ask, _dr.GetColByName(rowNameName).AsDecimal, sho, _dr.GetColByName(rowKeyIdName).AsDecimal, price, add);
+        oRow = new PaymentBreakdown(rate, _dr.GetColByName(rowBaseName).AsDecimal, tax, _dr.GetColByName(rowAlternateBaseName).AsDecimal, alternateTax, order);
         //
-        if (inserRow)
+        if (insertRow)
         {
-            addx = _dr.GetColByName(string.Format(TextLookup.Lookup(-465323498), rowNo.ToString())).AsInt;
-            if (addx != 0 && GetRows().Count >= addx)
+            insertAt = _dr.GetColByName(string.Format(TextLookup.Lookup(-465323498), rowNo.ToString())).AsInt;
+            if (insertAt != 0 && GetRows().Count >= insertAt)
             {
-                GetRows().Insert(addx, oRow); ;
+                GetRows().Insert(insertAt, oRow);
             }
             else
             {
-                GetRows().Add(oRow); ;
+                GetRows().Add(oRow);
             }                
         }
         else
         {
-            GetRows().Add(oRow); ;
+            GetRows().Add(oRow);
         }
         //
-        SetMpTotal(GetMpTotal() + oRow.Interest);
-        SetMqTotal(GetMqTotal() + oRow.Fee);
-        SetCombinedTotal(GetCombinedTotal() + oRow.Interest + oRow.Fee);
-        SetMsTotal(GetMsTotal() + oRow.Discount);
-        SetMtTotal(GetMtTotal() + oRow.Surcharge);
-        SetMsMtTotal(GetMsMtTotal() + oRow.Discount + oRow.Surcharge);
+        SetBaseTotal(GetBaseTotal() + oRow.Base);
+        SetTaxTotal(GetTaxTotal() + oRow.Tax);
+        SetCombinedTotal(GetCombinedTotal() + oRow.Base + oRow.Tax);
+        SetAlternateBaseTotal(GetAlternateBaseTotal() + oRow.AlternateBase);
+        SetAlternateTaxTotal(GetAlternateTaxTotal() + oRow.AlternateTax);
+        SetAlternateCombinedTotal(GetAlternateCombinedTotal() + oRow.AlternateBase + oRow.AlternateTax);
     }
     private void FillOrderOption()
     {

@@ -178,9 +178,9 @@ public class DocumentTests
         {
             SummaryBuilder summary = new SummaryBuilder();
             Assert.True(summary.Load(QueryHelper.SelectFirst(t.Agenda, "IssuedInvoices", null, null, null, 0, -1), ReportType.ComeFirm));
-            Assert.Equal(new[] { 0m, 10m, 30m, 50m, 20m }, summary.GetRows().ConvertAll(r => r.Principal));
-            Assert.Equal(new[] { 0, 1, 7, 0, 2 }, summary.GetRows().ConvertAll(r => r.Term));
-            Assert.Equal(11.5m, summary.GetMpTotal());
+            Assert.Equal(new[] { 0m, 10m, 30m, 50m, 20m }, summary.GetRows().ConvertAll(r => r.Rate));
+            Assert.Equal(new[] { 0, 1, 7, 0, 2 }, summary.GetRows().ConvertAll(r => r.Order));
+            Assert.Equal(11.5m, summary.GetBaseTotal());
         }
     }
 }
