@@ -110,9 +110,9 @@ internal sealed class DocumentEditorModel
         return this.session;
     }
 
-    public void SetSession(AgendaSelection p0)
+    public void SetSession(AgendaSelection value)
     {
-        this.session = p0;
+        this.session = value;
     }
 
     public DataSet GetDataSet()
@@ -120,9 +120,9 @@ internal sealed class DocumentEditorModel
         return this.dataSet;
     }
 
-    public void SetDataSet(DataSet p0)
+    public void SetDataSet(DataSet value)
     {
-        this.dataSet = p0;
+        this.dataSet = value;
     }
 
     public S3ObjectType GetObjectType()
@@ -130,9 +130,9 @@ internal sealed class DocumentEditorModel
         return this.objectType;
     }
 
-    public void SetObjectType(S3ObjectType p0)
+    public void SetObjectType(S3ObjectType value)
     {
-        this.objectType = p0;
+        this.objectType = value;
     }
 
     public MonS3APIDataAgenda GetAgenda()
@@ -140,9 +140,9 @@ internal sealed class DocumentEditorModel
         return this.agenda;
     }
 
-    public void SetAgenda(MonS3APIDataAgenda p0)
+    public void SetAgenda(MonS3APIDataAgenda value)
     {
-        this.agenda = p0;
+        this.agenda = value;
     }
 
     public decimal GetInitialAmount()
@@ -150,9 +150,9 @@ internal sealed class DocumentEditorModel
         return this.initialAmount;
     }
 
-    public void SetInitialAmount(decimal p0)
+    public void SetInitialAmount(decimal value)
     {
-        this.initialAmount = p0;
+        this.initialAmount = value;
     }
 
     public int GetOwnerId()
@@ -700,9 +700,9 @@ internal sealed class DocumentEditorModel
         return this.options;
     }
 
-    public void SetOptions(SummaryBuilder p0)
+    public void SetOptions(SummaryBuilder value)
     {
-        this.options = p0;
+        this.options = value;
     }
 
     public decimal GetTotalAmount()
@@ -790,9 +790,9 @@ internal sealed class DocumentEditorModel
         return this.agendaLink;
     }
 
-    public void SetAgendaLink(PeriodSchedule p0)
+    public void SetAgendaLink(PeriodSchedule value)
     {
-        this.agendaLink = p0;
+        this.agendaLink = value;
     }
 
     public string GetSelectedPath()
@@ -865,7 +865,7 @@ internal sealed class DocumentEditorModel
         this.defaultId = i;
     }
 
-    public bool ShowEditor(IWin32Window p0)
+    public bool ShowEditor(IWin32Window owner)
     {
         bool flag = false;
         if (!this.TryLoadDocument())
@@ -875,7 +875,7 @@ internal sealed class DocumentEditorModel
         using (DocumentForm form = new DocumentForm())
         {
             form.SetDocument(this);
-            form.ShowDialog(p0);
+            form.ShowDialog(owner);
             flag = true;
         }
         return flag;
@@ -975,7 +975,7 @@ internal sealed class DocumentEditorModel
     private bool LoadIssuedInvoice()
     {
         bool flag = false;
-        bool flag2 = false;
+        bool useAlternate = false;
         this.SetIsNewRecord(false);
         MonS3APIDataSelectResult reader = QueryHelper.SelectFirst(this.GetAgenda(), TextLookup.Lookup(-465328281), QueryHelper.WhereBuilder.Build(new string[]
         {
@@ -1053,10 +1053,10 @@ internal sealed class DocumentEditorModel
             this.SetOptions(new SummaryBuilder());
             if (this.GetOptions().Load(reader, ReportType.ComeFirm))
             {
-                flag2 = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
+                useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
                 decimal d;
-                this.SetSelectedPath(flag2 ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
-                if (!flag2)
+                this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+                if (!useAlternate)
                 {
                     d = reader.GetColByName(TextLookup.Lookup(-465329641)).AsDecimal;
                 }
@@ -1107,7 +1107,7 @@ internal sealed class DocumentEditorModel
                         row = this.GetDataSet().Tables[TextLookup.Lookup(-465328582)].NewRow();
                         row[TextLookup.Lookup(-465328639)] = reqItemNote.GetColByName(TextLookup.Lookup(-465328639)).AsString;
                         row[TextLookup.Lookup(-465328611)] = reqItemNote.GetColByName(TextLookup.Lookup(-465328611)).AsString;
-                        if (!flag2)
+                        if (!useAlternate)
                         {
                             row[TextLookup.Lookup(-465328529)] = reqItemNote.GetColByName(TextLookup.Lookup(-465328529)).AsDecimal;
                         }
@@ -1153,7 +1153,7 @@ internal sealed class DocumentEditorModel
                     row = this.GetDataSet().Tables[TextLookup.Lookup(-465328582)].NewRow();
                     row[TextLookup.Lookup(-465328639)] = reqMatNote.GetColByName(TextLookup.Lookup(-465328639)).AsString;
                     row[TextLookup.Lookup(-465328611)] = reqMatNote.GetColByName(TextLookup.Lookup(-465327057)).AsString;
-                    if (!flag2)
+                    if (!useAlternate)
                     {
                         row[TextLookup.Lookup(-465328529)] = reqMatNote.GetColByName(TextLookup.Lookup(-465328529)).AsDecimal;
                     }
@@ -1189,7 +1189,7 @@ internal sealed class DocumentEditorModel
     private bool LoadReceivedInvoice()
     {
         bool flag = false;
-        bool flag2 = false;
+        bool useAlternate = false;
         this.SetIsNewRecord(false);
         MonS3APIDataSelectResult itmRem = QueryHelper.SelectFirst(this.GetAgenda(), TextLookup.Lookup(-465326982), QueryHelper.WhereBuilder.Build(new string[]
         {
@@ -1256,10 +1256,10 @@ internal sealed class DocumentEditorModel
             this.SetOptions(new SummaryBuilder());
             if (this.GetOptions().Load(itmRem, ReportType.Bil))
             {
-                flag2 = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
+                useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
                 decimal d;
-                this.SetSelectedPath(flag2 ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
-                if (!flag2)
+                this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+                if (!useAlternate)
                 {
                     d = itmRem.GetColByName(TextLookup.Lookup(-465329641)).AsDecimal;
                 }
@@ -1310,7 +1310,7 @@ internal sealed class DocumentEditorModel
                         row = this.GetDataSet().Tables[TextLookup.Lookup(-465328582)].NewRow();
                         row[TextLookup.Lookup(-465328639)] = reqItemNote.GetColByName(TextLookup.Lookup(-465328639)).AsString;
                         row[TextLookup.Lookup(-465328611)] = reqItemNote.GetColByName(TextLookup.Lookup(-465328611)).AsString;
-                        if (!flag2)
+                        if (!useAlternate)
                         {
                             row[TextLookup.Lookup(-465328529)] = reqItemNote.GetColByName(TextLookup.Lookup(-465328529)).AsDecimal;
                         }
@@ -1356,7 +1356,7 @@ internal sealed class DocumentEditorModel
                     row = this.GetDataSet().Tables[TextLookup.Lookup(-465328582)].NewRow();
                     row[TextLookup.Lookup(-465328639)] = reqMatNote.GetColByName(TextLookup.Lookup(-465328639)).AsString;
                     row[TextLookup.Lookup(-465328611)] = reqMatNote.GetColByName(TextLookup.Lookup(-465327057)).AsString;
-                    if (!flag2)
+                    if (!useAlternate)
                     {
                         row[TextLookup.Lookup(-465328529)] = reqMatNote.GetColByName(TextLookup.Lookup(-465328529)).AsDecimal;
                     }
@@ -1392,7 +1392,7 @@ internal sealed class DocumentEditorModel
     private bool LoadOtherReceivable()
     {
         bool flag = false;
-        bool flag2 = false;
+        bool useAlternate = false;
         MonS3APIDataSelectResult obcRem = QueryHelper.SelectFirst(this.GetAgenda(), TextLookup.Lookup(-465326829), QueryHelper.WhereBuilder.Build(new string[]
         {
             string.Format(TextLookup.Lookup(-465328266), this.GetDocumentId()),
@@ -1432,10 +1432,10 @@ internal sealed class DocumentEditorModel
             this.SetOptions(new SummaryBuilder());
             if (this.GetOptions().Load(obcRem, ReportType.Commit))
             {
-                flag2 = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
+                useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
                 decimal d;
-                this.SetSelectedPath(flag2 ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
-                if (!flag2)
+                this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+                if (!useAlternate)
                 {
                     d = obcRem.GetColByName(TextLookup.Lookup(-465326516)).AsDecimal;
                 }
@@ -1478,7 +1478,7 @@ internal sealed class DocumentEditorModel
             {
                 DataRow item = this.GetDataSet().Tables[TextLookup.Lookup(-465328582)].NewRow();
                 item[TextLookup.Lookup(-465328639)] = reader.GetColByName(TextLookup.Lookup(-465328639)).AsString;
-                if (!flag2)
+                if (!useAlternate)
                 {
                     item[TextLookup.Lookup(-465328529)] = reader.GetColByName(flag3 ? TextLookup.Lookup(-465326229) : TextLookup.Lookup(-465328529)).AsDecimal;
                 }
@@ -1517,7 +1517,7 @@ internal sealed class DocumentEditorModel
     private bool LoadOtherLiability()
     {
         bool flag = false;
-        bool flag2 = false;
+        bool useAlternate = false;
         MonS3APIDataSelectResult obcRem = QueryHelper.SelectFirst(this.GetAgenda(), TextLookup.Lookup(-465326251), QueryHelper.WhereBuilder.Build(new string[]
         {
             string.Format(TextLookup.Lookup(-465328266), this.GetDocumentId()),
@@ -1556,10 +1556,10 @@ internal sealed class DocumentEditorModel
             this.SetOptions(new SummaryBuilder());
             if (this.GetOptions().Load(obcRem, ReportType.Com))
             {
-                flag2 = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
+                useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
                 decimal d;
-                this.SetSelectedPath(flag2 ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
-                if (!flag2)
+                this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+                if (!useAlternate)
                 {
                     d = obcRem.GetColByName(TextLookup.Lookup(-465326516)).AsDecimal;
                 }
@@ -1602,7 +1602,7 @@ internal sealed class DocumentEditorModel
             {
                 DataRow item = this.GetDataSet().Tables[TextLookup.Lookup(-465328582)].NewRow();
                 item[TextLookup.Lookup(-465328639)] = reader.GetColByName(TextLookup.Lookup(-465328639)).AsString;
-                if (!flag2)
+                if (!useAlternate)
                 {
                     item[TextLookup.Lookup(-465328529)] = reader.GetColByName(flag3 ? TextLookup.Lookup(-465326229) : TextLookup.Lookup(-465328529)).AsDecimal;
                 }
@@ -1641,7 +1641,7 @@ internal sealed class DocumentEditorModel
     private bool LoadStockDocument()
     {
         bool flag = false;
-        bool flag3 = false;
+        bool useAlternate = false;
         int num = 0;
         MonS3APIDataSelectResult incRem = QueryHelper.SelectFirst(this.GetAgenda(), TextLookup.Lookup(-465328075), QueryHelper.WhereBuilder.Build(new string[]
         {
@@ -1697,8 +1697,8 @@ internal sealed class DocumentEditorModel
                 this.AppendMessage(string.Format(TextLookup.Lookup(-465327870), new object[0]));
                 return flag;
             }
-            flag3 = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
-            this.SetSelectedPath(flag3 ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+            useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
+            this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
             flag = true;
         }
         else
@@ -1723,7 +1723,7 @@ internal sealed class DocumentEditorModel
                     DataRow itmRem = this.GetDataSet().Tables[TextLookup.Lookup(-465328582)].NewRow();
                     itmRem[TextLookup.Lookup(-465328639)] = txRem.GetColByName(TextLookup.Lookup(-465327374)).AsString;
                     itmRem[TextLookup.Lookup(-465328611)] = txRem.GetColByName(TextLookup.Lookup(-465328611)).AsString;
-                    if (!flag3)
+                    if (!useAlternate)
                     {
                         itmRem[TextLookup.Lookup(-465328529)] = txRem.GetColByName(TextLookup.Lookup(-465328529)).AsDecimal;
                     }
@@ -1758,7 +1758,7 @@ internal sealed class DocumentEditorModel
     private bool LoadOrder(S3ObjectType a)
     {
         bool flag = false;
-        bool flag2 = false;
+        bool useAlternate = false;
         MonS3APIDataSelectResult ordRem = QueryHelper.SelectFirst(this.GetAgenda(), TextLookup.Lookup(-465329382), QueryHelper.WhereBuilder.Build(new string[]
         {
             string.Format(TextLookup.Lookup(-465328266), this.GetDocumentId()),
@@ -1806,8 +1806,8 @@ internal sealed class DocumentEditorModel
             this.SetOptions(new SummaryBuilder());
             if (this.GetOptions().Load(ordRem, ReportType.Ord))
             {
-                flag2 = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
-                this.SetSelectedPath(flag2 ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+                useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
+                this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
                 flag = true;
             }
             else
@@ -1837,7 +1837,7 @@ internal sealed class DocumentEditorModel
                     DataRow row = this.GetDataSet().Tables[TextLookup.Lookup(-465328582)].NewRow();
                     row[TextLookup.Lookup(-465328639)] = ordItemRem.GetColByName(TextLookup.Lookup(-465328639)).AsString;
                     row[TextLookup.Lookup(-465328611)] = ordItemRem.GetColByName(TextLookup.Lookup(-465328611)).AsString;
-                    if (!flag2)
+                    if (!useAlternate)
                     {
                         row[TextLookup.Lookup(-465328529)] = ordItemRem.GetColByName(TextLookup.Lookup(-465328529)).AsDecimal;
                     }
@@ -1872,7 +1872,7 @@ internal sealed class DocumentEditorModel
     {
         MonS3APIDataSelectResult rectRem = null;
         bool flag = false;
-        bool flag2 = false;
+        bool useAlternate = false;
         string tab = string.Empty;
         ReportType excellRecType = ReportType.Bnk;
         switch (this.GetObjectType())
@@ -1962,8 +1962,8 @@ internal sealed class DocumentEditorModel
             this.SetOptions(new SummaryBuilder());
             if (this.GetOptions().Load(rectRem, excellRecType))
             {
-                flag2 = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
-                this.SetSelectedPath(flag2 ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+                useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
+                this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
                 flag = true;
             }
             else
@@ -2042,7 +2042,7 @@ internal sealed class DocumentEditorModel
                 {
                     DataRow item = this.GetDataSet().Tables[TextLookup.Lookup(-465328582)].NewRow();
                     item[TextLookup.Lookup(-465328639)] = reader.GetColByName(TextLookup.Lookup(-465328639)).AsString;
-                    if (!flag2)
+                    if (!useAlternate)
                     {
                         item[TextLookup.Lookup(-465328529)] = reader.GetColByName(flag3 ? TextLookup.Lookup(-465326229) : TextLookup.Lookup(-465328529)).AsDecimal;
                     }
