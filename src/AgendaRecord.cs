@@ -107,8 +107,7 @@ internal sealed class AgendaRecord
 
     public string Note()
     {
-        AgendaRecord record = this;
-        return record.note;
+        return this.note;
     }
 
     private void Note(string value)
@@ -118,8 +117,7 @@ internal sealed class AgendaRecord
 
     public MonS3APIDataAgenda Agenda()
     {
-        AgendaRecord record = this;
-        return record.agenda;
+        return this.agenda;
     }
 
     public void Agenda(MonS3APIDataAgenda value)
@@ -129,8 +127,7 @@ internal sealed class AgendaRecord
 
     public int Number()
     {
-        AgendaRecord record = this;
-        return record.number;
+        return this.number;
     }
 
     public void Number(int value)
@@ -140,8 +137,7 @@ internal sealed class AgendaRecord
 
     public decimal Amount()
     {
-        AgendaRecord record = this;
-        return record.amount;
+        return this.amount;
     }
 
     public void Amount(decimal value)
@@ -151,8 +147,7 @@ internal sealed class AgendaRecord
 
     public int Count()
     {
-        AgendaRecord record = this;
-        return record.count;
+        return this.count;
     }
 
     public void Count(int value)
@@ -162,8 +157,7 @@ internal sealed class AgendaRecord
 
     public string Label()
     {
-        AgendaRecord record = this;
-        return record.label;
+        return this.label;
     }
 
     public void Label(string value)
@@ -173,8 +167,7 @@ internal sealed class AgendaRecord
 
     public string Category()
     {
-        AgendaRecord record = this;
-        return record.category;
+        return this.category;
     }
 
     public void Category(string value)
@@ -184,8 +177,7 @@ internal sealed class AgendaRecord
 
     public string Subject()
     {
-        AgendaRecord record = this;
-        return record.subject;
+        return this.subject;
     }
 
     public void Subject(string value)
@@ -195,8 +187,7 @@ internal sealed class AgendaRecord
 
     public string Region()
     {
-        AgendaRecord record = this;
-        return record.region;
+        return this.region;
     }
 
     public void Region(string value)
@@ -206,8 +197,7 @@ internal sealed class AgendaRecord
 
     public string Territory()
     {
-        AgendaRecord record = this;
-        return record.territory;
+        return this.territory;
     }
 
     public void Territory(string value)
@@ -217,8 +207,7 @@ internal sealed class AgendaRecord
 
     public string Segment()
     {
-        AgendaRecord record = this;
-        return record.segment;
+        return this.segment;
     }
 
     public void Segment(string value)
@@ -228,8 +217,7 @@ internal sealed class AgendaRecord
 
     public string Reference()
     {
-        AgendaRecord record = this;
-        return record.reference;
+        return this.reference;
     }
 
     public void Reference(string value)
@@ -239,8 +227,7 @@ internal sealed class AgendaRecord
 
     public string Title()
     {
-        AgendaRecord record = this;
-        return record.title;
+        return this.title;
     }
 
     public void Title(string value)
@@ -250,8 +237,7 @@ internal sealed class AgendaRecord
 
     public string Summary()
     {
-        AgendaRecord record = this;
-        return record.summary;
+        return this.summary;
     }
 
     public void Summary(string value)
@@ -261,8 +247,7 @@ internal sealed class AgendaRecord
 
     public string Description()
     {
-        AgendaRecord record = this;
-        return record.description;
+        return this.description;
     }
 
     public void Description(string value)
@@ -272,8 +257,7 @@ internal sealed class AgendaRecord
 
     public string Address()
     {
-        AgendaRecord record = this;
-        return record.address;
+        return this.address;
     }
 
     public void Address(string value)
@@ -283,8 +267,7 @@ internal sealed class AgendaRecord
 
     public string City()
     {
-        AgendaRecord record = this;
-        return record.city;
+        return this.city;
     }
 
     public void City(string value)
@@ -294,8 +277,7 @@ internal sealed class AgendaRecord
 
     public string Postcode()
     {
-        AgendaRecord record = this;
-        return record.postcode;
+        return this.postcode;
     }
 
     public void Postcode(string value)
@@ -305,8 +287,7 @@ internal sealed class AgendaRecord
 
     public string Country()
     {
-        AgendaRecord record = this;
-        return record.country;
+        return this.country;
     }
 
     public void Country(string value)
@@ -316,8 +297,7 @@ internal sealed class AgendaRecord
 
     public string Phone()
     {
-        AgendaRecord record = this;
-        return record.phone;
+        return this.phone;
     }
 
     public void Phone(string value)
@@ -327,8 +307,7 @@ internal sealed class AgendaRecord
 
     public string Email()
     {
-        AgendaRecord record = this;
-        return record.email;
+        return this.email;
     }
 
     public void Email(string value)
@@ -338,8 +317,7 @@ internal sealed class AgendaRecord
 
     public string Website()
     {
-        AgendaRecord record = this;
-        return record.website;
+        return this.website;
     }
 
     public void Website(string value)
@@ -349,8 +327,7 @@ internal sealed class AgendaRecord
 
     public string Contact()
     {
-        AgendaRecord record = this;
-        return record.contact;
+        return this.contact;
     }
 
     public void Contact(string value)
@@ -360,8 +337,7 @@ internal sealed class AgendaRecord
 
     public string Manager()
     {
-        AgendaRecord record = this;
-        return record.manager;
+        return this.manager;
     }
 
     public void Manager(string value)
@@ -371,8 +347,7 @@ internal sealed class AgendaRecord
 
     public string Department()
     {
-        AgendaRecord record = this;
-        return record.department;
+        return this.department;
     }
 
     public void Department(string value)
@@ -382,8 +357,7 @@ internal sealed class AgendaRecord
 
     public string Team()
     {
-        AgendaRecord record = this;
-        return record.team;
+        return this.team;
     }
 
     public void Team(string value)
@@ -393,8 +367,7 @@ internal sealed class AgendaRecord
 
     public string OperatorName()
     {
-        AgendaRecord record = this;
-        return record.operatorName;
+        return this.operatorName;
     }
 
     public void OperatorName(string value)
@@ -404,8 +377,7 @@ internal sealed class AgendaRecord
 
     public string Shift()
     {
-        AgendaRecord record = this;
-        return record.shift;
+        return this.shift;
     }
 
     public void Shift(string value)
@@ -415,8 +387,7 @@ internal sealed class AgendaRecord
 
     public string Route()
     {
-        AgendaRecord record = this;
-        return record.route;
+        return this.route;
     }
 
     public void Route(string value)
@@ -426,8 +397,7 @@ internal sealed class AgendaRecord
 
     public string Stop()
     {
-        AgendaRecord record = this;
-        return record.stop;
+        return this.stop;
     }
 
     public void Stop(string value)
@@ -437,8 +407,7 @@ internal sealed class AgendaRecord
 
     public string Vehicle()
     {
-        AgendaRecord record = this;
-        return record.vehicle;
+        return this.vehicle;
     }
 
     public void Vehicle(string value)
@@ -448,8 +417,7 @@ internal sealed class AgendaRecord
 
     public string Driver()
     {
-        AgendaRecord record = this;
-        return record.driver;
+        return this.driver;
     }
 
     public void Driver(string value)
@@ -459,8 +427,7 @@ internal sealed class AgendaRecord
 
     public string Tariff()
     {
-        AgendaRecord record = this;
-        return record.tariff;
+        return this.tariff;
     }
 
     public void Tariff(string value)
@@ -470,8 +437,7 @@ internal sealed class AgendaRecord
 
     public string Service()
     {
-        AgendaRecord record = this;
-        return record.service;
+        return this.service;
     }
 
     public void Service(string value)
@@ -481,8 +447,7 @@ internal sealed class AgendaRecord
 
     public string Product()
     {
-        AgendaRecord record = this;
-        return record.product;
+        return this.product;
     }
 
     public void Product(string value)
@@ -492,8 +457,7 @@ internal sealed class AgendaRecord
 
     public string Batch()
     {
-        AgendaRecord record = this;
-        return record.batch;
+        return this.batch;
     }
 
     public void Batch(string value)
@@ -503,8 +467,7 @@ internal sealed class AgendaRecord
 
     public string Serial()
     {
-        AgendaRecord record = this;
-        return record.serial;
+        return this.serial;
     }
 
     public void Serial(string value)
@@ -514,8 +477,7 @@ internal sealed class AgendaRecord
 
     public string Version()
     {
-        AgendaRecord record = this;
-        return record.version;
+        return this.version;
     }
 
     public void Version(string value)
@@ -525,8 +487,7 @@ internal sealed class AgendaRecord
 
     public string Revision()
     {
-        AgendaRecord record = this;
-        return record.revision;
+        return this.revision;
     }
 
     public void Revision(string value)
@@ -536,8 +497,7 @@ internal sealed class AgendaRecord
 
     public string Notes()
     {
-        AgendaRecord record = this;
-        return record.notes;
+        return this.notes;
     }
 
     public void Notes(string value)
@@ -547,8 +507,7 @@ internal sealed class AgendaRecord
 
     public string Flag()
     {
-        AgendaRecord record = this;
-        return record.flag;
+        return this.flag;
     }
 
     public void Flag(string value)
@@ -558,8 +517,7 @@ internal sealed class AgendaRecord
 
     public string Priority()
     {
-        AgendaRecord record = this;
-        return record.priority;
+        return this.priority;
     }
 
     public void Priority(string value)
@@ -569,8 +527,7 @@ internal sealed class AgendaRecord
 
     public string Grade()
     {
-        AgendaRecord record = this;
-        return record.grade;
+        return this.grade;
     }
 
     public void Grade(string value)
@@ -580,8 +537,7 @@ internal sealed class AgendaRecord
 
     public string Period()
     {
-        AgendaRecord record = this;
-        return record.period;
+        return this.period;
     }
 
     public void Period(string value)
@@ -591,8 +547,7 @@ internal sealed class AgendaRecord
 
     public string Channel()
     {
-        AgendaRecord record = this;
-        return record.channel;
+        return this.channel;
     }
 
     public void Channel(string value)
@@ -602,8 +557,7 @@ internal sealed class AgendaRecord
 
     public string Status()
     {
-        AgendaRecord record = this;
-        return record.status;
+        return this.status;
     }
 
     public void Status(string value)
@@ -613,15 +567,14 @@ internal sealed class AgendaRecord
 
     public bool EditInDialog(IWin32Window owner)
     {
-        AgendaRecord record = this;
         bool shown = false;
-        if (!record.LoadFromAgenda())
+        if (!this.LoadFromAgenda())
         {
             return shown;
         }
         using (BookmarkDialog dialog = new BookmarkDialog())
         {
-            dialog.Settings(record);
+            dialog.Settings(this);
             dialog.ShowDialog(owner);
             shown = true;
         }
@@ -630,60 +583,59 @@ internal sealed class AgendaRecord
 
     public bool LoadFromAgenda()
     {
-        AgendaRecord record = this;
         bool loaded;
-        MonS3APIDataAgenda agenda = record.Agenda();
+        MonS3APIDataAgenda agenda = this.Agenda();
         string tableName = TextLookup.Lookup(-465336367);
         string[] conditions = new string[1];
-        conditions[0] = string.Format(TextLookup.Lookup(-465328266), record.Number());
+        conditions[0] = string.Format(TextLookup.Lookup(-465328266), this.Number());
         MonS3APIDataSelectResult result = QueryHelper.SelectFirst(agenda, tableName, QueryHelper.WhereBuilder.Build(conditions), null, null, 0, -1);
         if (result == null)
         {
-            record.AppendNote(string.Format(TextLookup.Lookup(-465338055), record.Number().ToString()));
+            this.AppendNote(string.Format(TextLookup.Lookup(-465338055), this.Number().ToString()));
             loaded = false;
             return loaded;
         }
-        record.Label(result.GetColByName(TextLookup.Lookup(-465336544)).AsString);
-        record.Category(result.GetColByName(TextLookup.Lookup(-465336528)).AsString);
-        record.Subject(result.GetColByName(TextLookup.Lookup(-465336576)).AsString);
-        record.Region(result.GetColByName(TextLookup.Lookup(-465336558)).AsString);
-        record.Territory(result.GetColByName(TextLookup.Lookup(-465336478)).AsString);
-        record.Segment(result.GetColByName(TextLookup.Lookup(-465336451)).AsString);
-        record.Reference(result.GetColByName(TextLookup.Lookup(-465327374)).AsString);
-        record.Title(result.GetColByName(TextLookup.Lookup(-465336510)).AsString);
-        record.Summary(result.GetColByName(TextLookup.Lookup(-465336482)).AsString);
-        record.Description(result.GetColByName(TextLookup.Lookup(-465336492)).AsString);
-        record.Address(result.GetColByName(TextLookup.Lookup(-465323431)).AsString);
-        record.City(result.GetColByName(TextLookup.Lookup(-465338208)).AsString);
-        record.Postcode(result.GetColByName(TextLookup.Lookup(-465338189)).AsString);
-        record.Country(result.GetColByName(TextLookup.Lookup(-465338237)).AsString);
-        record.Phone(result.GetColByName(TextLookup.Lookup(-465338221)).AsString);
-        record.Email(result.GetColByName(TextLookup.Lookup(-465338131)).AsString);
-        record.Website(result.GetColByName(TextLookup.Lookup(-465338115)).AsString);
-        record.Contact(result.GetColByName(TextLookup.Lookup(-465338164)).AsString);
-        record.Manager(result.GetColByName(TextLookup.Lookup(-465338147)).AsString);
-        record.Department(result.GetColByName(TextLookup.Lookup(-465338321)).AsString);
-        record.Team(result.GetColByName(TextLookup.Lookup(-465338306)).AsString);
-        record.OperatorName(result.GetColByName(TextLookup.Lookup(-465338360)).AsString);
-        record.Shift(result.GetColByName(TextLookup.Lookup(-465338342)).AsString);
-        record.Route(result.GetColByName(TextLookup.Lookup(-465338347)).AsString);
-        record.Stop(result.GetColByName(TextLookup.Lookup(-465338265)).AsString);
-        record.Vehicle(result.GetColByName(TextLookup.Lookup(-465338249)).AsString);
-        record.Driver(result.GetColByName(TextLookup.Lookup(-465338300)).AsString);
-        record.Tariff(result.GetColByName(TextLookup.Lookup(-465338288)).AsString);
-        record.Service(result.GetColByName(TextLookup.Lookup(-465337938)).AsString);
-        record.Product(result.GetColByName(TextLookup.Lookup(-465329443)).AsString);
-        record.Batch(result.GetColByName(TextLookup.Lookup(-465337928)).AsString);
-        record.Serial(result.GetColByName(TextLookup.Lookup(-465337973)).AsString);
-        record.Version(result.GetColByName(TextLookup.Lookup(-465337977)).AsString);
-        record.Revision(result.GetColByName(TextLookup.Lookup(-465337962)).AsString);
-        record.Notes(result.GetColByName(TextLookup.Lookup(-465337885)).AsString);
-        record.Flag(result.GetColByName(TextLookup.Lookup(-465337863)).AsString);
-        record.Priority(result.GetColByName(TextLookup.Lookup(-465328161)).AsString);
-        record.Grade(result.GetColByName(TextLookup.Lookup(-465337865)).AsString);
-        record.Period(result.GetColByName(TextLookup.Lookup(-465337914)).AsString);
-        record.Channel(result.GetColByName(TextLookup.Lookup(-465337903)).AsString);
-        record.Status(result.GetColByName(TextLookup.Lookup(-465338068)).AsString);
+        this.Label(result.GetColByName(TextLookup.Lookup(-465336544)).AsString);
+        this.Category(result.GetColByName(TextLookup.Lookup(-465336528)).AsString);
+        this.Subject(result.GetColByName(TextLookup.Lookup(-465336576)).AsString);
+        this.Region(result.GetColByName(TextLookup.Lookup(-465336558)).AsString);
+        this.Territory(result.GetColByName(TextLookup.Lookup(-465336478)).AsString);
+        this.Segment(result.GetColByName(TextLookup.Lookup(-465336451)).AsString);
+        this.Reference(result.GetColByName(TextLookup.Lookup(-465327374)).AsString);
+        this.Title(result.GetColByName(TextLookup.Lookup(-465336510)).AsString);
+        this.Summary(result.GetColByName(TextLookup.Lookup(-465336482)).AsString);
+        this.Description(result.GetColByName(TextLookup.Lookup(-465336492)).AsString);
+        this.Address(result.GetColByName(TextLookup.Lookup(-465323431)).AsString);
+        this.City(result.GetColByName(TextLookup.Lookup(-465338208)).AsString);
+        this.Postcode(result.GetColByName(TextLookup.Lookup(-465338189)).AsString);
+        this.Country(result.GetColByName(TextLookup.Lookup(-465338237)).AsString);
+        this.Phone(result.GetColByName(TextLookup.Lookup(-465338221)).AsString);
+        this.Email(result.GetColByName(TextLookup.Lookup(-465338131)).AsString);
+        this.Website(result.GetColByName(TextLookup.Lookup(-465338115)).AsString);
+        this.Contact(result.GetColByName(TextLookup.Lookup(-465338164)).AsString);
+        this.Manager(result.GetColByName(TextLookup.Lookup(-465338147)).AsString);
+        this.Department(result.GetColByName(TextLookup.Lookup(-465338321)).AsString);
+        this.Team(result.GetColByName(TextLookup.Lookup(-465338306)).AsString);
+        this.OperatorName(result.GetColByName(TextLookup.Lookup(-465338360)).AsString);
+        this.Shift(result.GetColByName(TextLookup.Lookup(-465338342)).AsString);
+        this.Route(result.GetColByName(TextLookup.Lookup(-465338347)).AsString);
+        this.Stop(result.GetColByName(TextLookup.Lookup(-465338265)).AsString);
+        this.Vehicle(result.GetColByName(TextLookup.Lookup(-465338249)).AsString);
+        this.Driver(result.GetColByName(TextLookup.Lookup(-465338300)).AsString);
+        this.Tariff(result.GetColByName(TextLookup.Lookup(-465338288)).AsString);
+        this.Service(result.GetColByName(TextLookup.Lookup(-465337938)).AsString);
+        this.Product(result.GetColByName(TextLookup.Lookup(-465329443)).AsString);
+        this.Batch(result.GetColByName(TextLookup.Lookup(-465337928)).AsString);
+        this.Serial(result.GetColByName(TextLookup.Lookup(-465337973)).AsString);
+        this.Version(result.GetColByName(TextLookup.Lookup(-465337977)).AsString);
+        this.Revision(result.GetColByName(TextLookup.Lookup(-465337962)).AsString);
+        this.Notes(result.GetColByName(TextLookup.Lookup(-465337885)).AsString);
+        this.Flag(result.GetColByName(TextLookup.Lookup(-465337863)).AsString);
+        this.Priority(result.GetColByName(TextLookup.Lookup(-465328161)).AsString);
+        this.Grade(result.GetColByName(TextLookup.Lookup(-465337865)).AsString);
+        this.Period(result.GetColByName(TextLookup.Lookup(-465337914)).AsString);
+        this.Channel(result.GetColByName(TextLookup.Lookup(-465337903)).AsString);
+        this.Status(result.GetColByName(TextLookup.Lookup(-465338068)).AsString);
         loaded = true;
         return loaded;
     }

@@ -160,11 +160,11 @@ internal sealed class BookmarkDialog : Form {
     }
 
     private void BookmarkDialog_KeyDown(object sender, KeyEventArgs e) {
-        if (e.KeyValue == 13) {
+        if (e.KeyCode == Keys.Return) {
             cmdMainToolClose.PerformClick();
         }
 
-        if (e.KeyValue == 27) {
+        if (e.KeyCode == Keys.Escape) {
             cmdMainToolClose.PerformClick();
         }
     }

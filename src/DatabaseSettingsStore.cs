@@ -251,11 +251,11 @@ internal sealed class ValuesForm : System.Windows.Forms.Form
     }
     private void OnFormKeyDown(object sender, System.Windows.Forms.KeyEventArgs eventArg)
     {
-        if (eventArg.KeyValue == 13)
+        if (eventArg.KeyCode == Keys.Return)
         {
             closeButton.PerformClick();
         }
-        if (eventArg.KeyValue == 27)
+        if (eventArg.KeyCode == Keys.Escape)
         {
             closeButton.PerformClick();
         }

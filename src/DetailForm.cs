@@ -54,8 +54,8 @@ internal sealed class DetailForm : Form
     }
     private void DetailForm_KeyDown(object sender, KeyEventArgs e)
     {
-        if (e.KeyValue == 13) { oks.PerformClick(); };
-        if (e.KeyValue == 27) { oks.PerformClick(); };
+        if (e.KeyCode == Keys.Return) { oks.PerformClick(); }
+        if (e.KeyCode == Keys.Escape) { oks.PerformClick(); }
     }
     protected override void Dispose(bool disposing)
     {

@@ -106,9 +106,9 @@ sealed class DetailsDialog : Form
 
     void DetailsDialog_KeyDown (object sender, KeyEventArgs e)
     {
-        if (e.KeyValue == 13)
+        if (e.KeyCode == Keys.Return)
             buttonOk.PerformClick ();
-        if (e.KeyValue == 27)
+        if (e.KeyCode == Keys.Escape)
             buttonOk.PerformClick ();
     }
 

@@ -108,12 +108,12 @@ internal sealed class DetailsForm : System.Windows.Forms.Form
 	private void FormKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 	{
 		System.Windows.Forms.KeyEventArgs keyEventArgs = e;
-		if (keyEventArgs.KeyValue == 13)
+		if (keyEventArgs.KeyCode == System.Windows.Forms.Keys.Return)
 		{
 			this.closeButton.PerformClick();
 		}
 		keyEventArgs = e;
-		if (keyEventArgs.KeyValue == 27)
+		if (keyEventArgs.KeyCode == System.Windows.Forms.Keys.Escape)
 		{
 			this.closeButton.PerformClick();
 		}

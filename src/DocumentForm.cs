@@ -1076,7 +1076,7 @@ internal sealed class DocumentForm : System.Windows.Forms.Form
     private void DocumentForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
         // Escape closes the window
-        if (e.KeyValue == 27)
+        if (e.KeyCode == Keys.Escape)
             closeButton.PerformClick();
     }
 
@@ -1177,7 +1177,7 @@ internal sealed class DocumentForm : System.Windows.Forms.Form
     /// </summary>
     private void ItemsGrid_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
     {
-        if (e.KeyChar == (char)13)
+        if (e.KeyChar == (char)Keys.Return)
             this.rowDetailButton.PerformClick();
     }
 

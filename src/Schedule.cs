@@ -24,8 +24,7 @@ internal sealed class Schedule
 
     public int Id()
     {
-        Schedule schedule = this;
-        return schedule.id;
+        return this.id;
     }
 
     private void Id(int value)
@@ -35,8 +34,7 @@ internal sealed class Schedule
 
     public DateTime Start()
     {
-        Schedule schedule = this;
-        return schedule.start;
+        return this.start;
     }
 
     public void Start(DateTime value)
@@ -46,8 +44,7 @@ internal sealed class Schedule
 
     public DateTime End()
     {
-        Schedule schedule = this;
-        return schedule.end;
+        return this.end;
     }
 
     public void End(DateTime value)
@@ -57,8 +54,7 @@ internal sealed class Schedule
 
     public Owner Owner()
     {
-        Schedule schedule = this;
-        return schedule.owner;
+        return this.owner;
     }
 
     public void Owner(Owner value)
@@ -68,8 +64,7 @@ internal sealed class Schedule
 
     public List<OrderLine> Items()
     {
-        Schedule schedule = this;
-        return schedule.items;
+        return this.items;
     }
 
     private void Items(List<OrderLine> value)

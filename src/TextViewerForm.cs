@@ -77,14 +77,14 @@ sealed class TextViewerForm : Form
     private void FormInfo_KeyDown(object sender, KeyEventArgs e)
     {
         // リターンキーが押された場合
-        if (e.KeyValue == 13)
+        if (e.KeyCode == Keys.Return)
         {
             // 閉じるボタンを実行する
             this.ButtonHelp.PerformClick();
         }
 
         // エスケープキーが押された場合
-        if (e.KeyValue == 27)
+        if (e.KeyCode == Keys.Escape)
         {
             this.ButtonHelp.PerformClick();
         }

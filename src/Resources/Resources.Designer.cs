@@ -4,7 +4,7 @@ using System.Globalization;
 
 [DebuggerNonUserCode]
 [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
-internal sealed class Resources2
+internal sealed class Resources
 {
     private static System.Resources.ResourceManager resourceMan;
 
@@ -14,8 +14,7 @@ internal sealed class Resources2
     {
         if (object.ReferenceEquals(resourceMan, null))
         {
-            System.Resources.ResourceManager temp = new System.Resources.ResourceManager("landeria.Resources.Resources", typeof(Resources2).Assembly);
-            resourceMan = temp;
+            resourceMan = new System.Resources.ResourceManager("landeria.Resources.Resources", typeof(Resources).Assembly);
         }
         return resourceMan;
     }
