@@ -10,7 +10,7 @@ sealed class TextViewerForm : Form
     /// <summary>ツールバー</summary>
     private ToolStrip ToolBar;
     /// <summary>閉じるボタン</summary>
-    private ToolStripButton ButtonHelp;
+    private ToolStripButton ButtonClose;
     /// <summary>本体パネル</summary>
     private Panel Body;
     /// <summary>グループボックス</summary>
@@ -80,13 +80,13 @@ sealed class TextViewerForm : Form
         if (e.KeyCode == Keys.Return)
         {
             // 閉じるボタンを実行する
-            this.ButtonHelp.PerformClick();
+            this.ButtonClose.PerformClick();
         }
 
         // エスケープキーが押された場合
         if (e.KeyCode == Keys.Escape)
         {
-            this.ButtonHelp.PerformClick();
+            this.ButtonClose.PerformClick();
         }
     }
 
@@ -106,7 +106,7 @@ sealed class TextViewerForm : Form
     {
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TextViewerForm));
         this.ToolBar = new System.Windows.Forms.ToolStrip();
-        this.ButtonHelp = new System.Windows.Forms.ToolStripButton();
+        this.ButtonClose = new System.Windows.Forms.ToolStripButton();
         this.Body = new System.Windows.Forms.Panel();
         this.GroupBox1 = new System.Windows.Forms.GroupBox();
         this.descript = new System.Windows.Forms.TextBox();
@@ -118,28 +118,28 @@ sealed class TextViewerForm : Form
         // ToolBar
         // 
         this.ToolBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-        this.ButtonHelp});
+        this.ButtonClose});
         this.ToolBar.Location = new System.Drawing.Point(0, 0);
-        this.ToolBar.Name = "m1toolstrsh_000";
+        this.ToolBar.Name = "ToolBar";
         this.ToolBar.Size = new System.Drawing.Size(594, 25);
         this.ToolBar.TabIndex = 3;
-        this.ToolBar.Text = "m1toolstrsh_000";
+        this.ToolBar.Text = "ToolBar";
         // 
-        // ButtonHelp
+        // ButtonClose
         // 
-        this.ButtonHelp.Image = ((System.Drawing.Image)(resources.GetObject("ButtonHelp.Image")));
-        this.ButtonHelp.ImageTransparentColor = System.Drawing.Color.Magenta;
-        this.ButtonHelp.Name = "ButtonHelp";
-        this.ButtonHelp.Size = new System.Drawing.Size(57, 22);
-        this.ButtonHelp.Text = "閉じる(&C)";
-        this.ButtonHelp.Click += new System.EventHandler(this.ButtonClose_Click);
+        this.ButtonClose.Image = ((System.Drawing.Image)(resources.GetObject("ButtonClose.Image")));
+        this.ButtonClose.ImageTransparentColor = System.Drawing.Color.Magenta;
+        this.ButtonClose.Name = "ButtonClose";
+        this.ButtonClose.Size = new System.Drawing.Size(57, 22);
+        this.ButtonClose.Text = "閉じる(&C)";
+        this.ButtonClose.Click += new System.EventHandler(this.ButtonClose_Click);
         // 
         // Body
         // 
         this.Body.Controls.Add(this.GroupBox1);
         this.Body.Dock = System.Windows.Forms.DockStyle.Fill;
         this.Body.Location = new System.Drawing.Point(0, 25);
-        this.Body.Name = "reference_manual_000";
+        this.Body.Name = "Body";
         this.Body.Size = new System.Drawing.Size(594, 275);
         this.Body.TabIndex = 4;
         // 
@@ -147,7 +147,7 @@ sealed class TextViewerForm : Form
         // 
         this.GroupBox1.Controls.Add(this.descript);
         this.GroupBox1.Location = new System.Drawing.Point(7, 7);
-        this.GroupBox1.Name = "desk_print_000";
+        this.GroupBox1.Name = "GroupBox1";
         this.GroupBox1.Size = new System.Drawing.Size(580, 255);
         this.GroupBox1.TabIndex = 1;
         this.GroupBox1.TabStop = false;
@@ -160,7 +160,7 @@ sealed class TextViewerForm : Form
         this.descript.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F);
         this.descript.Location = new System.Drawing.Point(7, 21);
         this.descript.Multiline = true;
-        this.descript.Name = "REG_000";
+        this.descript.Name = "descript";
         this.descript.ReadOnly = true;
         this.descript.ScrollBars = System.Windows.Forms.ScrollBars.Both;
         this.descript.Size = new System.Drawing.Size(565, 225);
@@ -179,7 +179,7 @@ sealed class TextViewerForm : Form
         this.KeyPreview = true;
         this.MaximizeBox = false;
         this.MinimizeBox = false;
-        this.Name = "zxc_fm000";
+        this.Name = "TextViewerForm";
         this.ShowInTaskbar = false;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = "WING";

@@ -56,8 +56,8 @@ public class DocumentTests
                 Button(form, "printButton").PerformClick();
             }, options =>
             {
-                Assert.Equal("Invoice print", Dialogs.Find<TabControl>(options, "bcy").TabPages[0].Text);
-                Assert.Equal(new[] { "cat", "reg", "stat", "own" }, new[] { Dialogs.Text(options, "bde"), Dialogs.Text(options, "bdd"), Dialogs.Text(options, "bdg"), Dialogs.Text(options, "bdi") });
+                Assert.Equal("Invoice print", Dialogs.Find<TabControl>(options, "tabControl").TabPages[0].Text);
+                Assert.Equal(new[] { "cat", "reg", "stat", "own" }, new[] { Dialogs.Text(options, "categoryTextBox"), Dialogs.Text(options, "regionTextBox"), Dialogs.Text(options, "statusTextBox"), Dialogs.Text(options, "ownerTextBox") });
             });
             Assert.True(model.ShowEditor(null));
             Assert.Equal(0, Dialogs.Pending());

@@ -55,10 +55,10 @@ public class OrderAndFinancialDocumentTests
                 ToolStrip strip = Dialogs.Find<ToolStrip>(form, "mainToolStrip");
                 strip.Items["textButton"].PerformClick();
                 strip.Items["printButton"].PerformClick();
-            }, text => Assert.Equal("3030", Dialogs.Text(text, "REG_000")), options =>
+            }, text => Assert.Equal("3030", Dialogs.Text(text, "descript")), options =>
             {
-                Assert.Equal(1, Dialogs.Find<TabControl>(options, "bcy").TabCount);
-                Assert.Equal("Print", Dialogs.Find<TabControl>(options, "bcy").TabPages[0].Text);
+                Assert.Equal(1, Dialogs.Find<TabControl>(options, "tabControl").TabCount);
+                Assert.Equal("Print", Dialogs.Find<TabControl>(options, "tabControl").TabPages[0].Text);
             });
             Assert.True(model.ShowEditor(null));
             Assert.Equal(0, Dialogs.Pending());
