@@ -24,19 +24,19 @@ internal sealed class CostCenterPicker
     {
         this.SetAgenda(dataAgenda);
         this.SetCode(tabulkaUzivatel);
-        this.SetThreshold(verzeDB);
+        this.SetDatabaseVersion(verzeDB);
         this.SetObjectType(druhObjektu);
-        this.SetYear(cisloNastaveni);
-        this.SetBaseTitle(string.Empty);
+        this.SetSettingsNumber(cisloNastaveni);
+        this.SetErrorMessage(string.Empty);
     }
 
     //------------------------------------------------------------------------------
-    public string BaseTitle()
+    public string ErrorMessage()
     {
         return this.mChybovaHlaska;
     }
     //------------------------------------------------------------------------------
-    private void SetBaseTitle(string value)
+    private void SetErrorMessage(string value)
     {
         this.mChybovaHlaska = value;
     }
@@ -61,22 +61,22 @@ internal sealed class CostCenterPicker
         this.mDataAgenda = value;
     }
     //------------------------------------------------------------------------------
-    public decimal Threshold()
+    public decimal DatabaseVersion()
     {
         return this.mVerzeDB;
     }
     //------------------------------------------------------------------------------
-    public void SetThreshold(decimal value)
+    public void SetDatabaseVersion(decimal value)
     {
         this.mVerzeDB = value;
     }
     //------------------------------------------------------------------------------
-    public int Year()
+    public int SettingsNumber()
     {
         return this.mCisloNastaveni;
     }
     //------------------------------------------------------------------------------
-    public void SetYear(int value)
+    public void SetSettingsNumber(int value)
     {
         this.mCisloNastaveni = value;
     }
@@ -122,7 +122,7 @@ internal sealed class CostCenterPicker
     }
 
     //------------------------------------------------------------------------------
-    public bool ShowEditor(IWin32Window probublina)
+    public bool ShowEditor(IWin32Window owner)
     {
         bool result = false;
 
@@ -134,7 +134,7 @@ internal sealed class CostCenterPicker
         using (DetailForm uiUzivNastaveni = new DetailForm())
         {
             uiUzivNastaveni.SetCurrentItem(this);
-            uiUzivNastaveni.ShowDialog(probublina);
+            uiUzivNastaveni.ShowDialog(owner);
             result = true;
         }
 
@@ -170,11 +170,9 @@ internal sealed class CostCenterPicker
                 return result;
         }
 
-        this.SetStatusText(this.StatusText() + "");
-
         pArray = new string[2];
         pArray[0] = string.Format("{0} = '{1}' ", poleUzivatel, (this.Code() ?? string.Empty).Replace("'", "''"));
-        pArray[1] = string.Format("AND {0} = {1} ", this.StatusText(), this.Year());
+        pArray[1] = string.Format("AND {0} = {1} ", this.StatusText(), this.SettingsNumber());
 
         pRetVal = QueryHelper.SelectFirst(this.Agenda(),
                                           tabulkaPopis,
@@ -192,7 +190,7 @@ internal sealed class CostCenterPicker
         }
         else
         {
-            this.AppendBaseTitle(string.Format(HlaskaUzivatel.CHYBA_SELECT, this.Code()));
+            this.AppendErrorMessage(string.Format(HlaskaUzivatel.CHYBA_SELECT, this.Code()));
             return result;
         }
 
@@ -200,8 +198,8 @@ internal sealed class CostCenterPicker
     }
 
     //------------------------------------------------------------------------------
-    private void AppendBaseTitle(string text)
+    private void AppendErrorMessage(string text)
     {
-        this.SetBaseTitle(this.BaseTitle() + text);
+        this.SetErrorMessage(this.ErrorMessage() + text);
     }
 }

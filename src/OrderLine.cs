@@ -1,39 +1,39 @@
 sealed class OrderLine
 {
-    /// <summary>価格</summary>
-    private decimal _Price;
+    /// <summary>時間</summary>
+    private decimal _Hours;
     /// <summary>名称</summary>
     private string _Label;
     /// <summary>規則</summary>
     private PolicyRule _Policy;
-    /// <summary>順位</summary>
-    private int _Rank;
+    /// <summary>番号</summary>
+    private int _Number;
 
     /// <summary>コンストラクタ</summary>
-    /// <param name="pGST">初期値：価格</param>
-    /// <param name="pSTName">初期値：名称</param>
-    /// <param name="pFmt">初期値：規則</param>
-    /// <param name="pWid">初期値：順位</param>
-    public OrderLine(decimal pGST, string pSTName, PolicyRule pFmt, int pWid)
+    /// <param name="pHours">初期値：時間</param>
+    /// <param name="pLabel">初期値：名称</param>
+    /// <param name="pPolicy">初期値：規則</param>
+    /// <param name="pNumber">初期値：番号</param>
+    public OrderLine(decimal pHours, string pLabel, PolicyRule pPolicy, int pNumber)
     {
-        this.Price(pGST);
-        this.Label(pSTName);
-        this.Policy(pFmt);
-        this.Rank(pWid);
+        this.Hours(pHours);
+        this.Label(pLabel);
+        this.Policy(pPolicy);
+        this.Number(pNumber);
     }
 
-    /// <summary>価格の取得</summary>
-    /// <returns>設定されている価格</returns>
-    public decimal Price()
+    /// <summary>時間の取得</summary>
+    /// <returns>設定されている時間</returns>
+    public decimal Hours()
     {
-        return this._Price;
+        return this._Hours;
     }
 
-    /// <summary>価格の初期化</summary>
-    /// <param name="value">取り込む価格</param>
-    private void Price(decimal value)
+    /// <summary>時間の初期化</summary>
+    /// <param name="value">取り込む時間</param>
+    private void Hours(decimal value)
     {
-        this._Price = value;
+        this._Hours = value;
     }
 
     /// <summary>設定されている名称の取得</summary>
@@ -62,16 +62,16 @@ sealed class OrderLine
         this._Policy = value;
     }
 
-    /// <summary>設定されている順位の取得</summary>
-    public int Rank()
+    /// <summary>設定されている番号の取得</summary>
+    public int Number()
     {
-        return this._Rank;
+        return this._Number;
     }
 
-    /// <summary>順位の初期化</summary>
-    /// <param name="value">順位</param>
-    private void Rank(int value)
+    /// <summary>番号の初期化</summary>
+    /// <param name="value">番号</param>
+    private void Number(int value)
     {
-        this._Rank = value;
+        this._Number = value;
     }
 }

@@ -82,7 +82,7 @@ internal static class Program
                 if (args.Length == 4 && Enum.TryParse(args[1], out type) && int.TryParse(args[3], out second))
                 {
                     CostCenterPicker picker = new CostCenterPicker(type, agenda, args[2], 0, second);
-                    return Result(picker.ShowEditor(null), picker.BaseTitle());
+                    return Result(picker.ShowEditor(null), picker.ErrorMessage());
                 }
                 break;
         }

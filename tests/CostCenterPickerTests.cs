@@ -41,11 +41,11 @@ public class CostCenterPickerTests
         {
             CostCenterPicker picker = new CostCenterPicker(S3ObjectType.Cinnost, t.Agenda, "NOBODY", 0, 1);
             Assert.False(picker.ShowEditor(null));
-            Assert.Equal("No setting was found for user NOBODY.", picker.BaseTitle());
+            Assert.Equal("No setting was found for user NOBODY.", picker.ErrorMessage());
             Assert.False(new CostCenterPicker(S3ObjectType.Stredisko, t.Agenda, "EVA", 0, 0).Load());
             picker = new CostCenterPicker(S3ObjectType.VystavenaFaktura, t.Agenda, "EVA", 0, 1);
             Assert.False(picker.ShowEditor(null));
-            Assert.Equal(string.Empty, picker.BaseTitle());
+            Assert.Equal(string.Empty, picker.ErrorMessage());
         }
     }
 }

@@ -164,7 +164,7 @@ public class DocumentTests
             Schedule second = schedule.FindPeriod(new DateTime(2030, 1, 1));
             Assert.Equal(Owner.Dndy, second.Owner());
             Assert.Equal(new[] { "Hours", "Vacation", "Training" }, second.Items().ConvertAll(l => l.Label()));
-            Assert.Equal(new object[] { 4.5m, PolicyRule.Poradat_NEK, 7 }, new object[] { second.Items()[2].Price(), second.Items()[2].Policy(), second.Items()[2].Rank() });
+            Assert.Equal(new object[] { 4.5m, PolicyRule.Poradat_NEK, 7 }, new object[] { second.Items()[2].Hours(), second.Items()[2].Policy(), second.Items()[2].Number() });
             Assert.Equal(PolicyRule.Dovolena, second.Items()[1].Policy());
             Assert.False(new PeriodSchedule(t.Agenda, "none").Load());
         }
