@@ -6,7 +6,7 @@ using MonS3API;
 
 internal sealed class DetailForm : Form
 {
-    private CostCenterPicker oLD;
+    private CostCenterPicker currentItem;
     private IContainer components;
     private ToolStrip toolStrip1;
     private ToolStripButton oks;
@@ -25,11 +25,11 @@ internal sealed class DetailForm : Form
     //
     public CostCenterPicker GetCurrentItem()
     {
-        return oLD;
+        return currentItem;
     }
     public void SetCurrentItem(CostCenterPicker value)
     {
-        oLD = value;
+        currentItem = value;
     }
     //
     private void InitWindow()

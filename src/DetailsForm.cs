@@ -67,24 +67,24 @@ internal sealed class DetailsForm : System.Windows.Forms.Form
 	}
 	private void ShowRecord()
 	{
-		this.nameTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328639)]).ToString();
-		this.codeTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328611)]).ToString();
+		this.nameTextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328639)].ToString();
+		this.codeTextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328611)].ToString();
 		this.amountTextBox.Text = DateConverter.FormatAmount((decimal)this.Record().GetRow()[TextLookup.Lookup(-465328529)], 4);
 		this.currencyLabel.Text = this.Record().GetParent().GetCurrencyCode();
-		this.valueTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328518)]).ToString();
-		this.unitTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328522)]).ToString();
+		this.valueTextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328518)].ToString();
+		this.unitTextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328522)].ToString();
 		this.rateTextBox.Text = ((decimal)this.Record().GetRow()[TextLookup.Lookup(-465328554)]).ToString(TextLookup.Lookup(-465333833));
 		this.bottomAmountTextBox.Text = DateConverter.FormatAmount((decimal)this.Record().GetRow()[TextLookup.Lookup(-465328223)], 4);
-		this.bottomValueTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328205)]).ToString();
-		this.reference1TextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328588)]).ToString();
-		this.reference2TextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328244)]).ToString();
-		this.reference3TextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328238)]).ToString();
-		this.reference4TextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328157)]).ToString();
-		this.reference5TextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328141)]).ToString();
-		this.reference6TextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328179)]).ToString();
-		this.notesTextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328161)]).ToString();
-		this.reference7TextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328338)]).ToString();
-		this.reference8TextBox.Text = ((object)this.Record().GetRow()[TextLookup.Lookup(-465328334)]).ToString();
+		this.bottomValueTextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328205)].ToString();
+		this.reference1TextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328588)].ToString();
+		this.reference2TextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328244)].ToString();
+		this.reference3TextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328238)].ToString();
+		this.reference4TextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328157)].ToString();
+		this.reference5TextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328141)].ToString();
+		this.reference6TextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328179)].ToString();
+		this.notesTextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328161)].ToString();
+		this.reference7TextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328338)].ToString();
+		this.reference8TextBox.Text = this.Record().GetRow()[TextLookup.Lookup(-465328334)].ToString();
 		this.selectionGroupBox.Visible = this.Record().GetIsSelected();
 		if (this.Record().GetIsSelected())
 		{

@@ -1874,22 +1874,22 @@ internal sealed class DocumentEditorModel
         bool flag = false;
         bool useAlternate = false;
         string tab = string.Empty;
-        ReportType excellRecType = ReportType.Bnk;
+        ReportType reportType = ReportType.Bnk;
         switch (this.GetObjectType())
         {
             case S3ObjectType.PokladniDoklad:
                 tab = TextLookup.Lookup(-465327129);
-                excellRecType = ReportType.Pvd;
+                reportType = ReportType.Pvd;
                 break;
 
             case S3ObjectType.BankovniDoklad:
                 tab = TextLookup.Lookup(-465327114);
-                excellRecType = ReportType.Bnk;
+                reportType = ReportType.Bnk;
                 break;
 
             case S3ObjectType.InterniDoklad:
                 tab = TextLookup.Lookup(-465327167);
-                excellRecType = ReportType.Ind;
+                reportType = ReportType.Ind;
                 break;
         }
         rectRem = QueryHelper.SelectFirst(this.GetAgenda(), tab, QueryHelper.WhereBuilder.Build(new string[]
@@ -1960,7 +1960,7 @@ internal sealed class DocumentEditorModel
             this.SetModifiedBy(rectRem.GetColByName(TextLookup.Lookup(-465328141)).AsString);
             this.SetApprovedBy(rectRem.GetColByName(TextLookup.Lookup(-465328179)).AsString);
             this.SetOptions(new SummaryBuilder());
-            if (this.GetOptions().Load(rectRem, excellRecType))
+            if (this.GetOptions().Load(rectRem, reportType))
             {
                 useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
                 this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());

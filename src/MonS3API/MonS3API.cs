@@ -113,7 +113,7 @@ namespace MonS3API
             set
             {
                 _valType = _MonS3APIParser.ValType.Int;
-                _db = (decimal)value;
+                _db = value;
             }
         }
 
@@ -139,7 +139,7 @@ namespace MonS3API
             set
             {
                 _valType = _MonS3APIParser.ValType.Int64;
-                _db = (decimal)value;
+                _db = value;
             }
         }
 
