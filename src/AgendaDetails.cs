@@ -34,14 +34,14 @@ sealed class AgendaDetails
     private string _Stage;
     /// <summary>部屋</summary>
     private string _Room;
-    /// <summary>主催</summary>
-    private string _Sponsor;
-    /// <summary>場所</summary>
-    private string _Venue;
-    /// <summary>目的</summary>
-    private string _Objective;
-    /// <summary>結果</summary>
-    private string _Outcome;
+    /// <summary>開始日</summary>
+    private string _StartDate;
+    /// <summary>終了日</summary>
+    private string _EndDate;
+    /// <summary>最終日</summary>
+    private string _LastDate;
+    /// <summary>実施日</summary>
+    private string _ExecutionDate;
     /// <summary>公開済</summary>
     private bool _IsPublished;
     /// <summary>議事録</summary>
@@ -271,52 +271,52 @@ sealed class AgendaDetails
         this._Room = value;
     }
 
-    /// <summary>主催の取得</summary>
-    public string Sponsor()
+    /// <summary>開始日の取得</summary>
+    public string StartDate()
     {
-        return this._Sponsor;
+        return this._StartDate;
     }
 
-    /// <summary>主催のセット</summary>
-    public void Sponsor(string value)
+    /// <summary>開始日のセット</summary>
+    public void StartDate(string value)
     {
-        this._Sponsor = value;
+        this._StartDate = value;
     }
 
-    /// <summary>場所の取得</summary>
-    public string Venue()
+    /// <summary>終了日の取得</summary>
+    public string EndDate()
     {
-        return this._Venue;
+        return this._EndDate;
     }
 
-    /// <summary>場所のセット</summary>
-    public void Venue(string value)
+    /// <summary>終了日のセット</summary>
+    public void EndDate(string value)
     {
-        this._Venue = value;
+        this._EndDate = value;
     }
 
-    /// <summary>目的の取得</summary>
-    public string Objective()
+    /// <summary>最終日の取得</summary>
+    public string LastDate()
     {
-        return this._Objective;
+        return this._LastDate;
     }
 
-    /// <summary>目的のセット</summary>
-    public void Objective(string value)
+    /// <summary>最終日のセット</summary>
+    public void LastDate(string value)
     {
-        this._Objective = value;
+        this._LastDate = value;
     }
 
-    /// <summary>結果の取得</summary>
-    public string Outcome()
+    /// <summary>実施日の取得</summary>
+    public string ExecutionDate()
     {
-        return this._Outcome;
+        return this._ExecutionDate;
     }
 
-    /// <summary>結果のセット</summary>
-    public void Outcome(string value)
+    /// <summary>実施日のセット</summary>
+    public void ExecutionDate(string value)
     {
-        this._Outcome = value;
+        this._ExecutionDate = value;
     }
 
     /// <summary>公開済の取得</summary>
@@ -479,10 +479,10 @@ sealed class AgendaDetails
             }
 
             // 日付情報を書式化する
-            this.Sponsor(DateConverter.Format(aAR.GetColByName("DTS").AsDate));
-            this.Venue(DateConverter.Format(aAR.GetColByName("DTE").AsDate));
-            this.Objective(DateConverter.Format(aAR.GetColByName("LAST_DATE").AsDate));
-            this.Outcome(DateConverter.Format(aAR.GetColByName("JISSI_DATE").AsDate));
+            this.StartDate(DateConverter.Format(aAR.GetColByName("DTS").AsDate));
+            this.EndDate(DateConverter.Format(aAR.GetColByName("DTE").AsDate));
+            this.LastDate(DateConverter.Format(aAR.GetColByName("LAST_DATE").AsDate));
+            this.ExecutionDate(DateConverter.Format(aAR.GetColByName("JISSI_DATE").AsDate));
             this.Actions(DateConverter.Format(aAR.GetColByName("SAGYOID").AsDate));
 
             this.IsPublished(aAR.GetColByName("JISSITAL").AsBool);

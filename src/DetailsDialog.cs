@@ -77,10 +77,10 @@ sealed class DetailsDialog : Form
         textBoxOriginSendBank.Text = GetDetails ().Phase ();
         textBoxOriginMediaId.Text = GetDetails ().Stage ();
         textBoxOriginSend.Text = GetDetails ().Room ();
-        textBoxBegin1.Text = GetDetails ().Sponsor ();
-        textBoxEnd1.Text = GetDetails ().Venue ();
-        textBoxBegin2.Text = GetDetails ().Objective ();
-        textBoxEnd2.Text = GetDetails ().Outcome ();
+        textBoxBegin1.Text = GetDetails ().StartDate ();
+        textBoxEnd1.Text = GetDetails ().EndDate ();
+        textBoxBegin2.Text = GetDetails ().LastDate ();
+        textBoxEnd2.Text = GetDetails ().ExecutionDate ();
         textBoxCrc.Text = GetDetails ().Actions ();
         textBoxCrc.Visible = GetDetails ().IsPublished ();
         checkBoxIncLeftover.Checked = GetDetails ().IsPublished ();
