@@ -65,7 +65,7 @@ internal sealed class DocumentEditorModel
     private string createdBy;
     private string modifiedBy;
     private string approvedBy;
-    private SummaryBuilder options;
+    private SummaryBuilder summary;
     private decimal totalAmount;
     private string printTemplate;
     private string printFormat;
@@ -695,14 +695,14 @@ internal sealed class DocumentEditorModel
         this.approvedBy = s;
     }
 
-    public SummaryBuilder GetOptions()
+    public SummaryBuilder GetSummary()
     {
-        return this.options;
+        return this.summary;
     }
 
-    public void SetOptions(SummaryBuilder value)
+    public void SetSummary(SummaryBuilder value)
     {
-        this.options = value;
+        this.summary = value;
     }
 
     public decimal GetTotalAmount()
@@ -1050,12 +1050,12 @@ internal sealed class DocumentEditorModel
             this.SetApprovedBy(reader.GetColByName(TextLookup.Lookup(-465328179)).AsString);
             this.SetPrintTemplate(DateConverter.Format(reader.GetColByName(TextLookup.Lookup(-465329654)).AsDate));
             this.SetPrintFormat(reader.GetColByName(TextLookup.Lookup(-465329659)).AsString);
-            this.SetOptions(new SummaryBuilder());
-            if (this.GetOptions().Load(reader, ReportType.ComeFirm))
+            this.SetSummary(new SummaryBuilder());
+            if (this.GetSummary().Load(reader, ReportType.ComeFirm))
             {
-                useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
+                useAlternate = !string.IsNullOrEmpty(this.GetSummary().GetReportTitle());
                 decimal d;
-                this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+                this.SetSelectedPath(useAlternate ? this.GetSummary().GetReportTitle() : this.GetSession().GetAgendaName());
                 if (!useAlternate)
                 {
                     d = reader.GetColByName(TextLookup.Lookup(-465329641)).AsDecimal;
@@ -1253,12 +1253,12 @@ internal sealed class DocumentEditorModel
             this.SetApprovedBy(itmRem.GetColByName(TextLookup.Lookup(-465328179)).AsString);
             this.SetPrintTemplate(DateConverter.Format(itmRem.GetColByName(TextLookup.Lookup(-465329654)).AsDate));
             this.SetPrintFormat(itmRem.GetColByName(TextLookup.Lookup(-465329659)).AsString);
-            this.SetOptions(new SummaryBuilder());
-            if (this.GetOptions().Load(itmRem, ReportType.Bil))
+            this.SetSummary(new SummaryBuilder());
+            if (this.GetSummary().Load(itmRem, ReportType.Bil))
             {
-                useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
+                useAlternate = !string.IsNullOrEmpty(this.GetSummary().GetReportTitle());
                 decimal d;
-                this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+                this.SetSelectedPath(useAlternate ? this.GetSummary().GetReportTitle() : this.GetSession().GetAgendaName());
                 if (!useAlternate)
                 {
                     d = itmRem.GetColByName(TextLookup.Lookup(-465329641)).AsDecimal;
@@ -1429,12 +1429,12 @@ internal sealed class DocumentEditorModel
             this.SetApprovedBy(obcRem.GetColByName(TextLookup.Lookup(-465328179)).AsString);
             this.SetPrintTemplate(DateConverter.Format(obcRem.GetColByName(TextLookup.Lookup(-465326495)).AsDate));
             this.SetPrintFormat(obcRem.GetColByName(TextLookup.Lookup(-465326477)).AsString);
-            this.SetOptions(new SummaryBuilder());
-            if (this.GetOptions().Load(obcRem, ReportType.Commit))
+            this.SetSummary(new SummaryBuilder());
+            if (this.GetSummary().Load(obcRem, ReportType.Commit))
             {
-                useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
+                useAlternate = !string.IsNullOrEmpty(this.GetSummary().GetReportTitle());
                 decimal d;
-                this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+                this.SetSelectedPath(useAlternate ? this.GetSummary().GetReportTitle() : this.GetSession().GetAgendaName());
                 if (!useAlternate)
                 {
                     d = obcRem.GetColByName(TextLookup.Lookup(-465326516)).AsDecimal;
@@ -1553,12 +1553,12 @@ internal sealed class DocumentEditorModel
             this.SetApprovedBy(obcRem.GetColByName(TextLookup.Lookup(-465328179)).AsString);
             this.SetPrintTemplate(DateConverter.Format(obcRem.GetColByName(TextLookup.Lookup(-465326495)).AsDate));
             this.SetPrintFormat(obcRem.GetColByName(TextLookup.Lookup(-465326477)).AsString);
-            this.SetOptions(new SummaryBuilder());
-            if (this.GetOptions().Load(obcRem, ReportType.Com))
+            this.SetSummary(new SummaryBuilder());
+            if (this.GetSummary().Load(obcRem, ReportType.Com))
             {
-                useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
+                useAlternate = !string.IsNullOrEmpty(this.GetSummary().GetReportTitle());
                 decimal d;
-                this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+                this.SetSelectedPath(useAlternate ? this.GetSummary().GetReportTitle() : this.GetSession().GetAgendaName());
                 if (!useAlternate)
                 {
                     d = obcRem.GetColByName(TextLookup.Lookup(-465326516)).AsDecimal;
@@ -1691,14 +1691,14 @@ internal sealed class DocumentEditorModel
             this.SetCreatedBy(incRem.GetColByName(TextLookup.Lookup(-465328157)).AsString);
             this.SetModifiedBy(incRem.GetColByName(TextLookup.Lookup(-465328141)).AsString);
             this.SetApprovedBy(incRem.GetColByName(TextLookup.Lookup(-465328179)).AsString);
-            this.SetOptions(new SummaryBuilder());
-            if (!this.GetOptions().Load(incRem, ReportType.Ptc))
+            this.SetSummary(new SummaryBuilder());
+            if (!this.GetSummary().Load(incRem, ReportType.Ptc))
             {
                 this.AppendMessage(string.Format(TextLookup.Lookup(-465327870), new object[0]));
                 return flag;
             }
-            useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
-            this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+            useAlternate = !string.IsNullOrEmpty(this.GetSummary().GetReportTitle());
+            this.SetSelectedPath(useAlternate ? this.GetSummary().GetReportTitle() : this.GetSession().GetAgendaName());
             flag = true;
         }
         else
@@ -1803,11 +1803,11 @@ internal sealed class DocumentEditorModel
             this.SetCreatedBy(ordRem.GetColByName(TextLookup.Lookup(-465328157)).AsString);
             this.SetModifiedBy(ordRem.GetColByName(TextLookup.Lookup(-465328141)).AsString);
             this.SetApprovedBy(ordRem.GetColByName(TextLookup.Lookup(-465328179)).AsString);
-            this.SetOptions(new SummaryBuilder());
-            if (this.GetOptions().Load(ordRem, ReportType.Ord))
+            this.SetSummary(new SummaryBuilder());
+            if (this.GetSummary().Load(ordRem, ReportType.Ord))
             {
-                useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
-                this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+                useAlternate = !string.IsNullOrEmpty(this.GetSummary().GetReportTitle());
+                this.SetSelectedPath(useAlternate ? this.GetSummary().GetReportTitle() : this.GetSession().GetAgendaName());
                 flag = true;
             }
             else
@@ -1959,11 +1959,11 @@ internal sealed class DocumentEditorModel
             this.SetCreatedBy(rectRem.GetColByName(TextLookup.Lookup(-465326571)).AsString);
             this.SetModifiedBy(rectRem.GetColByName(TextLookup.Lookup(-465328141)).AsString);
             this.SetApprovedBy(rectRem.GetColByName(TextLookup.Lookup(-465328179)).AsString);
-            this.SetOptions(new SummaryBuilder());
-            if (this.GetOptions().Load(rectRem, reportType))
+            this.SetSummary(new SummaryBuilder());
+            if (this.GetSummary().Load(rectRem, reportType))
             {
-                useAlternate = !string.IsNullOrEmpty(this.GetOptions().GetReportTitle());
-                this.SetSelectedPath(useAlternate ? this.GetOptions().GetReportTitle() : this.GetSession().GetAgendaName());
+                useAlternate = !string.IsNullOrEmpty(this.GetSummary().GetReportTitle());
+                this.SetSelectedPath(useAlternate ? this.GetSummary().GetReportTitle() : this.GetSession().GetAgendaName());
                 flag = true;
             }
             else

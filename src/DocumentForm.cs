@@ -865,7 +865,7 @@ internal sealed class DocumentForm : System.Windows.Forms.Form
     /// </summary>
     private void FillSummary()
     {
-        bool useAlternate = !string.IsNullOrEmpty(GetDocument().GetOptions().GetReportTitle());
+        bool useAlternate = !string.IsNullOrEmpty(GetDocument().GetSummary().GetReportTitle());
 
         pathLabel.Text = GetDocument().GetSelectedPath();
 
@@ -881,9 +881,9 @@ internal sealed class DocumentForm : System.Windows.Forms.Form
             taxLabelInRow = (Label)this.Controls.Find(string.Format(TextLookup.Lookup(-465334207), i.ToString()), true)[0];
             totalLabelInRow = (Label)this.Controls.Find(string.Format(TextLookup.Lookup(-465334191), i.ToString()), true)[0];
 
-            if (i < GetDocument().GetOptions().GetRows().Count)
+            if (i < GetDocument().GetSummary().GetRows().Count)
             {
-                PaymentBreakdown breakdown = GetDocument().GetOptions().GetRows()[i];
+                PaymentBreakdown breakdown = GetDocument().GetSummary().GetRows()[i];
 
                 rateLabel.Text = string.Format(TextLookup.Lookup(-465333829), breakdown.Rate.ToString(TextLookup.Lookup(-465333833)));
                 baseLabel.Text = useAlternate ? DateConverter.FormatAmount(breakdown.AlternateBase) : DateConverter.FormatAmount(breakdown.Base);
@@ -899,9 +899,9 @@ internal sealed class DocumentForm : System.Windows.Forms.Form
             }
         }
 
-        totalLabel1.Text = useAlternate ? DateConverter.FormatAmount(GetDocument().GetOptions().GetAlternateBaseTotal()) : DateConverter.FormatAmount(GetDocument().GetOptions().GetBaseTotal());
-        totalLabel2.Text = useAlternate ? DateConverter.FormatAmount(GetDocument().GetOptions().GetAlternateTaxTotal()) : DateConverter.FormatAmount(GetDocument().GetOptions().GetTaxTotal());
-        totalLabel3.Text = useAlternate ? DateConverter.FormatAmount(GetDocument().GetOptions().GetAlternateCombinedTotal()) : DateConverter.FormatAmount(GetDocument().GetOptions().GetCombinedTotal());
+        totalLabel1.Text = useAlternate ? DateConverter.FormatAmount(GetDocument().GetSummary().GetAlternateBaseTotal()) : DateConverter.FormatAmount(GetDocument().GetSummary().GetBaseTotal());
+        totalLabel2.Text = useAlternate ? DateConverter.FormatAmount(GetDocument().GetSummary().GetAlternateTaxTotal()) : DateConverter.FormatAmount(GetDocument().GetSummary().GetTaxTotal());
+        totalLabel3.Text = useAlternate ? DateConverter.FormatAmount(GetDocument().GetSummary().GetAlternateCombinedTotal()) : DateConverter.FormatAmount(GetDocument().GetSummary().GetCombinedTotal());
 
         if (GetDocument().GetObjectType() == S3ObjectType.VystavenaFaktura || GetDocument().GetObjectType() == S3ObjectType.OstatniPohledavka || GetDocument().GetObjectType() == S3ObjectType.PrijataFaktura || GetDocument().GetObjectType() == S3ObjectType.OstatniZavazek)
         {

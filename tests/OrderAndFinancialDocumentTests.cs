@@ -38,7 +38,7 @@ public class OrderAndFinancialDocumentTests
             Assert.Equal(new[] { "Table", "TB", "2", "0", "Chairs", "8", "5", "1", "4", "pcs", "blue", "3" },
                 new[] { Item(model, 0, "Name"), Item(model, 0, "Code"), Item(model, 0, "Price"), Item(model, 0, "PriceType"), Item(model, 1, "Name"), Item(model, 1, "Price"),
                     Item(model, 1, "Discount"), Item(model, 1, "PriceTypeText"), Item(model, 1, "Quantity"), Item(model, 1, "UnitCode"), Item(model, 1, "ItemNote"), Item(model, 1, "StoreID") });
-            Assert.Equal(new[] { 0m, 21m }, model.GetOptions().GetRows().ConvertAll(r => r.Rate));
+            Assert.Equal(new[] { 0m, 21m }, model.GetSummary().GetRows().ConvertAll(r => r.Rate));
 
             Dialogs.Expect(form =>
             {

@@ -43,8 +43,8 @@ public class OtherAndStockDocumentTests
             Assert.Equal(new object[] { 1, 2 }, Column(model, "Position"));
             Assert.Equal(new object[] { "", "3P" }, Column(model, "Account"));
             Assert.Equal(new object[] { "4", "0" }, Column(model, "PriceTypeText"));
-            Assert.Equal(new[] { 0m, 12m, 21m }, model.GetOptions().GetRows().ConvertAll(r => r.Rate));
-            Assert.Equal(new[] { 9m, 100m, 200m }, model.GetOptions().GetRows().ConvertAll(r => r.Base));
+            Assert.Equal(new[] { 0m, 12m, 21m }, model.GetSummary().GetRows().ConvertAll(r => r.Rate));
+            Assert.Equal(new[] { 9m, 100m, 200m }, model.GetSummary().GetRows().ConvertAll(r => r.Base));
 
             model = t.Document(S3ObjectType.OstatniPohledavka, 2);
             DataRow posting = model.GetDataSet().Tables["Items"].Rows[0];
@@ -84,9 +84,9 @@ public class OtherAndStockDocumentTests
             Assert.Equal(new object[] { "Nails", "Boards" }, Column(model, "Name"));
             Assert.Equal(new object[] { 12m, 21m }, Column(model, "VatRate"));
             Assert.Equal(new object[] { "/", "131/321" }, Column(model, "Account"));
-            Assert.Equal(new[] { 0m, 15m, 12m, 21m }, model.GetOptions().GetRows().ConvertAll(r => r.Rate));
-            Assert.Equal(new[] { 0, 3, 1, 2 }, model.GetOptions().GetRows().ConvertAll(r => r.Order));
-            Assert.Equal(27m, model.GetOptions().GetTaxTotal());
+            Assert.Equal(new[] { 0m, 15m, 12m, 21m }, model.GetSummary().GetRows().ConvertAll(r => r.Rate));
+            Assert.Equal(new[] { 0, 3, 1, 2 }, model.GetSummary().GetRows().ConvertAll(r => r.Order));
+            Assert.Equal(27m, model.GetSummary().GetTaxTotal());
 
             using (DocumentForm form = Dialogs.Show(model))
             {
