@@ -165,7 +165,7 @@ sealed class IniFile
 
     /// <summary>設定ファイルのパスをセットする</summary>
     /// <param name="value">設定ファイルパス</param>
-    protected void FileName (string value)
+    private void FileName (string value)
     {
         // 設定ファイルパス
         this._FilePath = value;
